@@ -11,9 +11,6 @@ namespace S1000Dconverter
     using Microsoft.Office.Core;
     using Microsoft.Office.Interop.Word;
 
-    using MetroFramework.Forms;
-    using NCalc;
-    using static S1000Dconverter.LocationDataTypes;
     using MetroFramework;
 
     // ReSharper disable All

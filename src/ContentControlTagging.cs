@@ -6,7 +6,6 @@ using Tools = Microsoft.Office.Tools.Word;
 using Colors = System.Drawing.Color;
 
 using Word = Microsoft.Office.Interop.Word;
-using Microsoft.Office.Tools.Word.Extensions;
 using Microsoft.Office.Interop.Word;
 
 

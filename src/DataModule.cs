@@ -3,7 +3,6 @@ using System.Xml.Linq;
 using Microsoft.Office.Interop.Word;
 using System.Xml.Schema;
 using System.Windows.Forms;
-using MetroFramework.Forms;
 using MetroFramework;
 
 namespace S1000Dconverter

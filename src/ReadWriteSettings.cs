@@ -55,9 +55,9 @@ namespace S1000Dconverter
                             // old and part new.
                             GlobalVars.projectName = project.Elements("projectName").FirstOrDefault().Value;
                             GlobalVars.schemaName = project.Elements("defaultSchema").FirstOrDefault().Value;
-                            // is41 is only ever set to true here. Loading a project with another
-                            // schema does not set it back to false.
-                            if (GlobalVars.schemaName == "S1000D 4.1 XML") { GlobalVars.is41 = true; }
+                            // is41 follows the loaded schema, so loading a project with another
+                            // schema sets it back to false.
+                            GlobalVars.is41 = GlobalVars.schemaName == "S1000D 4.1 XML";
 
                             GlobalVars.origCage = project.Elements("orig").FirstOrDefault().Value;
                             GlobalVars.rpcCage = project.Elements("rpc").FirstOrDefault().Value;
@@ -92,6 +92,7 @@ namespace S1000Dconverter
 
                             GlobalVars.hightlightStyledText = project.Elements("highlightStyledText").FirstOrDefault().Value;
                             GlobalVars.forceContainerDMC = project.Elements("forceContainerDMC").FirstOrDefault().Value;
+                            GlobalVars.UseDMCforContentControl = GlobalVars.forceContainerDMC == "yes";
 
 
                             // These fields are looked up only as direct children of brexref. They

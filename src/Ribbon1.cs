@@ -14,6 +14,10 @@ namespace S1000Dconverter
 {
     public partial class Ribbon1
     {
+        private ReadWriteSettings defaults = new ReadWriteSettings();
+        private LicenseManager licenseMan = new LicenseManager();
+        private word.Document currentDocument;
+
         private void Ribbon1_Load(object sender, RibbonUIEventArgs e)
         {
 

@@ -1,5 +1,4 @@
 using MetroFramework;
-using MetroFramework.Forms;
 using System;
 using System.IO;
 using System.Windows.Forms;

@@ -1,0 +1,30 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests
+{
+    public class StartTest
+    {
+        [Fact]
+        public void AddInStartsWithRibbonLicenceMessageAndSettings()
+        {
+            TestHome.Fresh();
+            string licence = null;
+            Form settings = null;
+            Ui.Run(() =>
+            {
+                WordHost word = WordHost.Start();
+                Assert.Equal(8, word.Buttons.Length);
+
+                Ui.WhenMessageBox(text => licence = text);
+                word.Button("Create New S1000D DM").PerformClick();
+
+                Ui.WhenForm("SettingsForm", f => { settings = f; Ui.Press(f, "Cancel"); });
+                word.Button("Settings and Config.").PerformClick();
+            });
+            Assert.StartsWith("Cannot find a licence for the 'Solrazo S1000D Word Author' tool.", licence);
+            Assert.NotNull(settings);
+        }
+    }
+}
