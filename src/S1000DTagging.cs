@@ -9,7 +9,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using System.Xml.XPath;
 
 namespace S1000Dconverter
 {
@@ -36,7 +35,7 @@ namespace S1000Dconverter
         private List<XElement> pendingLegends;
         private List<XElement> listStack;
         private int listBaseLevel;
-        private string pendingStepTitle;
+        private List<object> pendingStepTitle;
         private string pendingTableTitle;
         private XElement body;
         private XElement[] levels;
@@ -85,8 +84,9 @@ namespace S1000Dconverter
                 BuildContent(doc23, dmContent, legacy);
                 writeGraphicEntities(doc23, graphicEntityList);
 
+                DMfileOperations fileOperations = new DMfileOperations();
                 saved = true;
-                bool ok = new DMfileOperations().saveS1000Dfile23(doc23, dm, boardSequenceNumber);
+                bool ok = fileOperations.saveS1000Dfile23(doc23, dm, boardSequenceNumber);
                 // The settings file now holds the next ICN number; the next module carries on from it.
                 GlobalVars.ICNnextAvailbleSequenceNumber = boardSequenceNumber;
                 if (!ok)
@@ -293,7 +293,7 @@ namespace S1000Dconverter
                 {
                     // A table is converted once, at its first paragraph; its other paragraphs
                     // (cells and row ends) are passed over.
-                    if (!inTable && container != "Safety" && container != "CloseUp" && !IsRequirementTable(range))
+                    if (!inTable && container != "Safety" && container != "CloseUp")
                     {
                         AddTable(range.Tables[1], legacy);
                     }
@@ -311,7 +311,7 @@ namespace S1000Dconverter
                 {
                     if (legacy && proced)
                     {
-                        AddSafetyCondition(style, paragraph, legacy);
+                        AddSafetyCondition(style, paragraph);
                     }
                     continue;
                 }
@@ -335,8 +335,11 @@ namespace S1000Dconverter
                     listStack.Clear();
                 }
 
+                // In legacy mode the reference controls are read directly (the author's document
+                // is not changed); in the new modes their text already is that markup.
+                string markedText = legacy ? TextWithControlMarkup(range) : text;
                 string markerId;
-                List<object> inline = Inline(range, legacy, out markerId);
+                List<object> inline = ParseInline(markedText, out markerId);
 
                 switch (style)
                 {
@@ -345,18 +348,22 @@ namespace S1000Dconverter
                     case "S1000D SubPara2 Title":
                     case "S1000D SubPara3 Title":
                     case "S1000D SubPara4 Title":
-                        int level = style == "S1000D Para0 Title" ? 0 : int.Parse(style.Substring(15, 1));
+                        int level = style == "S1000D Para0 Title" ? 0 : int.Parse(style.Substring(14, 1));
                         XElement para = new XElement(level == 0 ? "para0" : "subpara" + level, new XElement("title", inline));
                         OpenLevel(level, para);
                         SetId(para, markerId);
                         break;
                     case "S1000D ParaText":
+                        if (inline.Count == 0 && markerId == null)
+                        {
+                            break;
+                        }
                         lastPara = new XElement("para", inline);
                         Container().Add(lastPara);
                         SetId(lastPara.Parent, markerId);
                         break;
                     case "S1000D Step Title":
-                        pendingStepTitle = Clean(text);
+                        pendingStepTitle = inline;
                         break;
                     case "S1000D Step1":
                     case "S1000D Step2":
@@ -374,15 +381,15 @@ namespace S1000Dconverter
                         }
                         step.Add(pendingNotices);
                         pendingNotices.Clear();
-                        lastPara = new XElement("para", inline);
-                        step.Add(lastPara);
+                        step.Add(new XElement("para", inline));
                         OpenLevel(stepLevel, step);
+                        lastPara = step.Element("para");
                         SetId(step, markerId);
                         break;
                     case "S1000D WARNING":
                     case "S1000D CAUTION":
                     case "S1000D NOTE":
-                        foreach (XElement notice in Notices(style, text))
+                        foreach (XElement notice in Notices(style, markedText))
                         {
                             if (proced)
                             {
@@ -444,14 +451,17 @@ namespace S1000Dconverter
 
             if (proced)
             {
+                // The structures of GlobalVars come from the newProc pass only; the 2.3-shaped
+                // ones go in here, the 4.x-shaped ones after the XSLT.
+                bool newProc = !legacy;
                 XElement prelreqs = new XElement("prelreqs",
-                    Pick(GlobalVars.RequiredConditionsStructure, "reqconds") ?? reqconds ?? new XElement("reqconds", new XElement("noconds")),
-                    Pick(GlobalVars.RequiredPersonsStructure, "reqpers"),
-                    new XElement("supequip", Pick(GlobalVars.SupportEquipmentStructure, "supeqli") ?? supeqli ?? new XElement("nosupeq")),
-                    new XElement("supplies", Pick(GlobalVars.SuppliesStructure, "supplyli") ?? supplyli ?? new XElement("nosupply")),
-                    new XElement("spares", Pick(GlobalVars.SparesStructure, "sparesli") ?? sparesli ?? new XElement("nospares")),
-                    new XElement("safety", Pick(GlobalVars.SafetyConditionsStructure, "safecond") ?? (safecond.HasElements ? safecond : new XElement("nosafety"))));
-                XElement closeUp = new XElement("closereqs", Pick(GlobalVars.CloseUpConditionsStructure, "reqconds") ?? closereqs ?? new XElement("reqconds", new XElement("noconds")));
+                    Pick(newProc ? GlobalVars.RequiredConditionsStructure : null, "reqconds") ?? reqconds ?? new XElement("reqconds", new XElement("noconds")),
+                    Pick(newProc ? GlobalVars.RequiredPersonsStructure : null, "reqpers"),
+                    new XElement("supequip", Pick(newProc ? GlobalVars.SupportEquipmentStructure : null, "supeqli") ?? supeqli ?? new XElement("nosupeq")),
+                    new XElement("supplies", Pick(newProc ? GlobalVars.SuppliesStructure : null, "supplyli") ?? supplyli ?? new XElement("nosupply")),
+                    new XElement("spares", Pick(newProc ? GlobalVars.SparesStructure : null, "sparesli") ?? sparesli ?? new XElement("nospares")),
+                    new XElement("safety", Pick(newProc ? GlobalVars.SafetyConditionsStructure : null, "safecond") ?? (safecond.HasElements ? safecond : new XElement("nosafety"))));
+                XElement closeUp = new XElement("closereqs", Pick(newProc ? GlobalVars.CloseUpConditionsStructure : null, "reqconds") ?? closereqs ?? new XElement("reqconds", new XElement("noconds")));
                 content.Add(new XElement("proced", prelreqs, body, closeUp));
             }
             else
@@ -481,10 +491,6 @@ namespace S1000Dconverter
                 levels[i] = null;
             }
             levels[level] = element;
-            if (element.Name != "para0" && !element.Name.LocalName.StartsWith("subpara"))
-            {
-                return;
-            }
             lastPara = null;
         }
 
@@ -520,9 +526,11 @@ namespace S1000Dconverter
             List<XElement> notices = new List<XElement>();
             foreach (string line in text.Split('\v'))
             {
-                if (Clean(line) != "")
+                string markerId;
+                List<object> inline = ParseInline(line, out markerId);
+                if (inline.Count > 0)
                 {
-                    notices.Add(new XElement(name, new XElement("para", Clean(line))));
+                    notices.Add(new XElement(name, new XElement("para", inline)));
                 }
             }
             return notices;
@@ -566,7 +574,7 @@ namespace S1000Dconverter
             listStack.Last().Add(new XElement("item", inline));
         }
 
-        private void AddSafetyCondition(string style, Paragraph paragraph, bool legacy)
+        private void AddSafetyCondition(string style, Paragraph paragraph)
         {
             string text = paragraph.Range.Text;
             if (style == "S1000D WARNING" || style == "S1000D CAUTION" || style == "S1000D NOTE")
@@ -596,16 +604,9 @@ namespace S1000Dconverter
         #region Inline text and references
 
         /// <summary>
-        /// The paragraph's text as mixed content: text with xref and refdm elements. In legacy
-        /// mode the reference controls are read directly (the author's document is not changed);
-        /// in the new modes their text already is that markup.
+        /// The text as mixed content: text with the xref and refdm elements of its markup, and the
+        /// number of a RefMarker in it. Any other text is escaped as text.
         /// </summary>
-        private List<object> Inline(Range range, bool legacy, out string markerId)
-        {
-            string text = legacy ? TextWithControlMarkup(range) : range.Text;
-            return ParseInline(text, out markerId);
-        }
-
         private List<object> ParseInline(string text, out string markerId)
         {
             markerId = null;
@@ -644,7 +645,7 @@ namespace S1000Dconverter
 
         private static void AddText(List<object> nodes, string text)
         {
-            text = Clean(text);
+            text = Clean(text, false);
             if (text != "")
             {
                 nodes.Add(new XText(text));
@@ -663,7 +664,16 @@ namespace S1000Dconverter
                 {
                     continue;
                 }
-                string markup = ControlMarkup(cc);
+                string markup;
+                try
+                {
+                    markup = ControlMarkup(cc);
+                }
+                catch (Exception ex)
+                {
+                    GlobalVars.valWindow.writeToWindow("Could not convert the " + cc.Title + " control: " + ex.Message, "fail");
+                    continue;
+                }
                 string ccText = cc.Range.Text ?? "";
                 int index = ccText == "" ? -1 : text.IndexOf(ccText, position, StringComparison.Ordinal);
                 if (markup == null || index < 0)
@@ -686,13 +696,8 @@ namespace S1000Dconverter
             {
                 case "Fig Xref":
                     string[] parts = (cc.Tag ?? "").Split(',');
-                    XElement figRef = new XElement("xref", new XAttribute("xidtype", "figure"),
-                        new XAttribute("xrefid", parts[parts.Length > 1 ? 1 : 0].Trim().Replace("fig-", GlobalVars.figureAttributeName)));
-                    if (parts.Length > 1)
-                    {
-                        figRef.AddFirst(new XAttribute("target", parts[0]));
-                    }
-                    return figRef.ToString(SaveOptions.DisableFormatting);
+                    return new XElement("xref", parts.Length > 1 ? new XAttribute("target", parts[0]) : null, new XAttribute("xidtype", "figure"),
+                        new XAttribute("xrefid", parts[parts.Length - 1].Trim().Replace("fig-", GlobalVars.figureAttributeName))).ToString();
                 case "Table Xref":
                     return new XElement("xref", new XAttribute("xidtype", "table"), new XAttribute("xrefid", cc.Tag ?? "")).ToString();
                 case "RefDM":
@@ -779,7 +784,7 @@ namespace S1000Dconverter
         /// Keeps the text XML can hold: tabs become spaces, Word's marks and other control
         /// characters go.
         /// </summary>
-        private static string Clean(string text)
+        private static string Clean(string text, bool trim = true)
         {
             StringBuilder clean = new StringBuilder();
             foreach (char c in text ?? "")
@@ -793,34 +798,12 @@ namespace S1000Dconverter
                     clean.Append(c);
                 }
             }
-            return clean.ToString().Trim();
+            return trim ? clean.ToString().Trim() : clean.ToString();
         }
 
         #endregion
 
         #region Tables and figures
-
-        /// <summary>
-        /// In newProc the required conditions, persons, equipment, supplies and spares tables
-        /// (Tables[1..5]) are requirement structures, not content.
-        /// </summary>
-        private bool IsRequirementTable(Range range)
-        {
-            if (GlobalVars.mode != "newProc")
-            {
-                return false;
-            }
-            Tables tables = Globals.ThisAddIn.Application.ActiveDocument.Tables;
-            int start = range.Tables[1].Cell(1, 1).Range.Start;
-            for (int i = 1; i <= Math.Min(5, tables.Count); i++)
-            {
-                if (tables[i].Cell(1, 1).Range.Start == start)
-                {
-                    return true;
-                }
-            }
-            return false;
-        }
 
         private void AddTable(Table table, bool legacy)
         {
@@ -1029,7 +1012,7 @@ namespace S1000Dconverter
                 foreach (XElement structure in new[] { GlobalVars.RequiredConditionsStructure, GlobalVars.SupportEquipmentStructure, GlobalVars.SuppliesStructure, GlobalVars.SparesStructure, GlobalVars.SafetyConditionsStructure })
                 {
                     XElement group = structure == null ? null : prelreqs.Element(structure.Name);
-                    if (group != null)
+                    if (group != null && Pick(structure, structure.Name.LocalName) != null)
                     {
                         group.ReplaceWith(Pick(structure, structure.Name.LocalName));
                     }
