@@ -19,8 +19,9 @@ namespace Host
     {
         readonly Word.Application app = new Word.Application();
         readonly CustomTaskPaneCollection panes = new CustomTaskPaneCollection();
-        readonly RichTextBox text = new RichTextBox { Dock = DockStyle.Fill, ReadOnly = true, HideSelection = false, Font = new Font(FontFamily.GenericSansSerif, 10) };
-        readonly TabControl paneTabs = new TabControl { Dock = DockStyle.Right, Width = 380, Visible = false };
+        readonly RichTextBox text = new RichTextBox { Dock = DockStyle.Fill, ReadOnly = true, BackColor = Color.White, HideSelection = false, Font = new Font(FontFamily.GenericSansSerif, 10) };
+        readonly Label status = new Label { Dock = DockStyle.Bottom, Height = 22 };
+        readonly TabControl paneTabs = new TabControl { Dock = DockStyle.Right, Width = 300, Visible = false };
         int[] lineStarts = new int[0];   // document position where each shown paragraph starts
         string shown;
 
@@ -44,6 +45,7 @@ namespace Host
             Controls.Add(text);
             Controls.Add(new Splitter { Dock = DockStyle.Right });
             Controls.Add(paneTabs);
+            Controls.Add(status);
             foreach (RibbonBase ribbon in addIn.CreateRibbonObjects())
                 foreach (RibbonTab tab in ribbon.Tabs) Controls.Add(RibbonStrip(tab));
 
@@ -88,8 +90,7 @@ namespace Host
             TabPage page = paneTabs.TabPages.Cast<TabPage>().FirstOrDefault(p => p.Tag == pane);
             if (pane.Visible && page == null)
             {
-                page = new TabPage(pane.Title) { Tag = pane };
-                pane.Control.Dock = DockStyle.Fill;
+                page = new TabPage(pane.Title) { Tag = pane, AutoScroll = true };   // panes are tall: scroll
                 page.Controls.Add(pane.Control);
                 paneTabs.TabPages.Add(page);
                 paneTabs.SelectedTab = page;
@@ -128,6 +129,8 @@ namespace Host
             try
             {
                 app.ActiveDocument.Range(ToDoc(text.SelectionStart), ToDoc(text.SelectionStart + text.SelectionLength)).Select();
+                Word.Range sel = app.Selection.Range;
+                status.Text = "Word Selection: " + sel.Start + "-" + sel.End + " \"" + sel.Text + "\"";
             }
             catch { }
         }

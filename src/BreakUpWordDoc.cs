@@ -369,8 +369,10 @@ namespace S1000Dconverter
             else if (!valCheckOnly)
             {
                // In build mode the IPD is built from the first table of the captured document.
-               // dmContent is not used.
+               // dmContent is not used. No 2.3 save restores the document here, so it is done
+               // once the module is saved.
                buildIPD.ValidateAndBuildIPDstructure( document.Tables[1], dm, false);
+               new DMfileOperations().RestoreOriginalWordDocAndRemoveTmp();
             }
         }
 
@@ -776,8 +778,7 @@ namespace S1000Dconverter
             {
                 foreach (MS_Word.ContentControl cc in Globals.ThisAddIn.Application.ActiveDocument.ContentControls)
                 {
-                    // Only plain-text controls are read here. A rich-text control titled TechName
-                    // is ignored.
+                    // Only plain-text controls are read here, the type NewDMform fills.
                     if (cc.Type == MS_Word.WdContentControlType.wdContentControlText)
                     {
                         var ccTitle = cc.Title;

@@ -524,11 +524,11 @@ namespace S1000Dconverter
                         default:
                             break;
                     }
-                    // When no unit was chosen, the unitOfMeasure attribute is removed from the
-                    // reqQuantity just added. It is the last one in document order.
+                    // When no unit was chosen, the unit attribute is removed from the reqQuantity
+                    // (2.3: qty) just added. It is the last one in document order.
                     if (unit == "Choose an item." || unit == "")
                     {
-                        supeqli.Descendants("reqQuantity").LastOrDefault().Attribute("unitOfMeasure").Remove();
+                        supeqli.Descendants().Last(q => q.Name == "reqQuantity" || q.Name == "qty").RemoveAttributes();
                     }
                     // The increment comes after the add, so a failed add does not use up an id
                     // number.
@@ -584,7 +584,7 @@ namespace S1000Dconverter
                     }
                     if (unit == "Choose an item." || unit == "")
                     {
-                        supeqli.Descendants("reqQuantity").LastOrDefault().Attribute("unitOfMeasure").Remove();
+                        supeqli.Descendants().Last(q => q.Name == "reqQuantity" || q.Name == "qty").RemoveAttributes();
                     }
                     supEquiItems++;
                 }
@@ -777,7 +777,7 @@ namespace S1000Dconverter
                     // left unselected or empty.
                     if (unit == "Choose an item." || unit == "")
                     {
-                        supplyli.Descendants("reqQuantity").LastOrDefault().Attribute("unitOfMeasure").Remove();
+                        supplyli.Descendants().Last(q => q.Name == "reqQuantity" || q.Name == "qty").RemoveAttributes();
                     }
                     supplyItems++;
                 }
@@ -831,7 +831,7 @@ namespace S1000Dconverter
                     }
                     if (unit == "Choose an item." || unit == "")
                     {
-                        supplyli.Descendants("reqQuantity").LastOrDefault().Attribute("unitOfMeasure").Remove();
+                        supplyli.Descendants().Last(q => q.Name == "reqQuantity" || q.Name == "qty").RemoveAttributes();
                     }
                     supplyItems++;
                 }
@@ -1017,7 +1017,7 @@ namespace S1000Dconverter
                     }
                     if (unit == "Choose an item." || unit == "")
                     {
-                        sparesli.Descendants("reqQuantity").LastOrDefault().Attribute("unitOfMeasure").Remove();
+                        sparesli.Descendants().Last(q => q.Name == "reqQuantity" || q.Name == "qty").RemoveAttributes();
                     }
                     sparesItems++;
                 }
@@ -1071,7 +1071,7 @@ namespace S1000Dconverter
                     }
                     if (unit == "Choose an item." || unit == "")
                     {
-                        sparesli.Descendants("reqQuantity").LastOrDefault().Attribute("unitOfMeasure").Remove();
+                        sparesli.Descendants().Last(q => q.Name == "reqQuantity" || q.Name == "qty").RemoveAttributes();
                     }
                     sparesItems++;
                 }

@@ -84,11 +84,12 @@ namespace S1000Dconverter
                             placeHolderControl1.Tag = tag;
 
 
-                            // These titles stay inline within their paragraph. Every other title
-                            // is framed by paragraph marks before and after.
+                            // These titles stay inline within their paragraph, as do resource
+                            // references (ResourcePicker: title = item id, tag = its type). Every
+                            // other title is framed by paragraph marks before and after.
                             if (title == "Support Equipment" || title == "Supply" || title == "Spare"
                                   || title == "Name" || title == "Pnr" || title == "Qty" || title == "Fig Xref"
-                                  || title == "Table Xref" || title == "RefDM")
+                                  || title == "Table Xref" || title == "RefDM" || tag == "Tool" || tag == "Supply" || tag == "Spare")
                             {
                                 selectedRange = currentDocument.ActiveWindow.Selection.Range;
                             }
@@ -162,7 +163,7 @@ namespace S1000Dconverter
 
                     if (title == "Support Equipment" || title == "Supply" || title == "Spare"
                                   || title == "Name" || title == "Pnr" || title == "Qty" || title == "Fig Xref"
-                                  || title == "Table Xref" || title == "RefDM")
+                                  || title == "Table Xref" || title == "RefDM" || tag == "Tool" || tag == "Supply" || tag == "Spare")
                     {
                         selectedRange = currentDocument.ActiveWindow.Selection.Range;
                     }

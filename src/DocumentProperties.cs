@@ -682,7 +682,7 @@ namespace S1000Dconverter
                     // one paragraph.
                     if (paraStyleName != "S1000D WARNING" && paraStyleName != "S1000D CAUTION" && paraStyleName != "S1000D NOTE")
                     {
-                        eachPara.Range.Text = eachPara.Range.Text.Replace("\v", "^p");
+                        eachPara.Range.Text = eachPara.Range.Text.Replace("\v", "\r");
                     }
                 }
 

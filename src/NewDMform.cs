@@ -296,7 +296,7 @@ namespace S1000Dconverter
         }
 
         /// <summary>
-        /// Fills the main-text rich text controls titled TechName and InfoName with Arial 14 text.
+        /// Fills the main-text plain text controls titled TechName and InfoName with Arial 14 text.
         /// Header and footer controls are not reached.
         /// </summary>
         private void addTechNameAndInfoName(string techname, string infoname) {            
@@ -308,7 +308,7 @@ namespace S1000Dconverter
             {
                 foreach (Microsoft.Office.Interop.Word.ContentControl cc in Globals.ThisAddIn.Application.ActiveDocument.ContentControls)
                 {
-                    if (cc.Type == Microsoft.Office.Interop.Word.WdContentControlType.wdContentControlRichText)
+                    if (cc.Type == Microsoft.Office.Interop.Word.WdContentControlType.wdContentControlText)
                     {
                         if (cc.Title == "TechName")
                         {

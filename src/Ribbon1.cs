@@ -271,14 +271,19 @@ namespace S1000Dconverter
             // it is opened in Explorer.
             if (Directory.Exists(outputFolder))
             {
-                Process.Start(outputFolder);
+                // Mono serves no shell opener (Win32Exception): hand the folder to the desktop's xdg-open.
+                try { Process.Start(outputFolder); }
+                catch (System.ComponentModel.Win32Exception) { Process.Start("xdg-open", "\"" + outputFolder + "\""); }
             }
             else { MessageBox.Show("Output Directory not found!"); }
         }
 
         private void buttonUserGuide_Click(object sender, RibbonControlEventArgs e)
         {
-            System.Diagnostics.Process.Start("https://userguide.example");
+            string address = "https://userguide.example";
+            // Mono serves no shell opener (Win32Exception): hand the address to the desktop's xdg-open.
+            try { System.Diagnostics.Process.Start(address); }
+            catch (System.ComponentModel.Win32Exception) { System.Diagnostics.Process.Start("xdg-open", "\"" + address + "\""); }
         }
 
         private void buttonConnectToSolrazo_Click(object sender, RibbonControlEventArgs e)
@@ -288,7 +293,10 @@ namespace S1000Dconverter
 
         private void button1_Click(object sender, RibbonControlEventArgs e)
         {
-            System.Diagnostics.Process.Start("https://support.example/servicedesk/customer/portal/2/group/7/create/264");
+            string address = "https://support.example/servicedesk/customer/portal/2/group/7/create/264";
+            // Mono serves no shell opener (Win32Exception): hand the address to the desktop's xdg-open.
+            try { System.Diagnostics.Process.Start(address); }
+            catch (System.ComponentModel.Win32Exception) { System.Diagnostics.Process.Start("xdg-open", "\"" + address + "\""); }
         }
     }
 }

@@ -107,7 +107,10 @@ namespace S1000Dconverter
 
             // The mailto link opens the default mail client. The bracketed text is left for the
             // user to replace with a number.
-            Process.Start("mailto:info@vendor.example?subject=Solrazo S1000D for Word - Page credits&body=Hi, please can you send me a page credit file for [number of credits required] credits?");
+            string mailLink = "mailto:info@vendor.example?subject=Solrazo S1000D for Word - Page credits&body=Hi, please can you send me a page credit file for [number of credits required] credits?";
+            // Mono serves no shell opener (Win32Exception): hand the link to the desktop's xdg-open.
+            try { Process.Start(mailLink); }
+            catch (System.ComponentModel.Win32Exception) { Process.Start("xdg-open", "\"" + mailLink + "\""); }
         }
 
         private void buttonChooseToolCIR_Click(object sender, EventArgs e)

@@ -17,11 +17,11 @@ namespace Tests
                 WordHost word = WordHost.Start();
                 Assert.Equal(8, word.Buttons.Length);
 
-                Ui.WhenMessageBox(text => licence = text);
-                word.Button("Create New S1000D DM").PerformClick();
-
                 Ui.WhenForm("SettingsForm", f => { settings = f; Ui.Press(f, "Cancel"); });
                 word.Button("Settings and Config.").PerformClick();
+
+                Ui.WhenMessageBox(text => licence = text);
+                word.Button("Create New S1000D DM").PerformClick();
             });
             Assert.StartsWith("Cannot find a licence for the 'Solrazo S1000D Word Author' tool.", licence);
             Assert.NotNull(settings);

@@ -18,6 +18,7 @@ namespace Tests
     {
         public static string Home { get { return Environment.GetFolderPath(Environment.SpecialFolder.Personal); } }
         public static string Solrazo { get { return Path.Combine(Home, "Solrazo"); } }
+        static string Bin { get { return Path.GetDirectoryName(typeof(TestHome).Assembly.Location); } }
 
         public static void Fresh()
         {
@@ -26,16 +27,17 @@ namespace Tests
             Ui.CloseAll();
             if (Directory.Exists(Solrazo)) Directory.Delete(Solrazo, true);
             Copy(Path.Combine(RepoRoot(), "Solrazo"), Solrazo);
-            string validator = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "s1kd-validate.exe");
+            string validator = Path.Combine(Bin, "s1kd-validate.exe");
             Directory.CreateDirectory(Path.Combine(Solrazo, "s1kd"));
             File.Copy(validator, Path.Combine(Solrazo, "s1kd", "s1kd-validate.exe"), true);
             // GlobalVars is static: run its initialisers again so no test sees another's values.
             typeof(GlobalVars).TypeInitializer.Invoke(null, null);
+            GlobalVars.valWindow = null;   // no initialiser, and CloseAll has disposed it
         }
 
         static string RepoRoot()
         {
-            DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            DirectoryInfo d = new DirectoryInfo(Bin);
             while (d != null && !Directory.Exists(Path.Combine(d.FullName, "Solrazo"))) d = d.Parent;
             if (d == null) throw new DirectoryNotFoundException("The repo's Solrazo folder was not found.");
             return d.FullName;

@@ -23,25 +23,41 @@ namespace Tests
         static readonly List<Exception> errors = new List<Exception>();
         static readonly HashSet<Form> seen = new HashSet<Form>();
 
-        static Ui()
+        static readonly object startLock = new object();
+
+        // Starts the UI thread on first use (not in a static constructor: the thread uses this class).
+        static void Start()
         {
-            ManualResetEvent ready = new ManualResetEvent(false);
-            Thread thread = new Thread(() =>
+            lock (startLock)
             {
-                Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
-                Application.ThreadException += (s, e) => { lock (errors) errors.Add(e.Exception); };
-                invoker = new Control();
-                invoker.CreateControl();
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-                timer.Tick += (s, e) => Tick();
-                timer.Start();
-                ready.Set();
-                Application.Run();
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.IsBackground = true;
-            thread.Start();
-            ready.WaitOne();
+                if (invoker != null) return;
+                ManualResetEvent ready = new ManualResetEvent(false);
+                Exception failed = null;
+                Thread thread = new Thread(() =>
+                {
+                    try { Loop(ready); }
+                    catch (Exception ex) { failed = ex; ready.Set(); }
+                });
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.IsBackground = true;
+                thread.Start();
+                ready.WaitOne();
+                if (failed != null) throw new Exception("The UI thread did not start", failed);
+            }
+        }
+
+        static void Loop(ManualResetEvent ready)
+        {
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+            Application.ThreadException += (s, e) => { lock (errors) errors.Add(e.Exception); };
+            Control control = new Control();
+            control.CreateControl();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) => Tick();
+            timer.Start();
+            invoker = control;
+            ready.Set();
+            Application.Run();
         }
 
         /// <summary>The next new visible form that matches gets act (on the UI thread); one-shot, in order.</summary>
@@ -66,6 +82,7 @@ namespace Tests
         /// its exception, an exception in an event handler, or a queued form that never came.</summary>
         public static void Run(Action body, int timeoutSeconds = 60)
         {
+            Start();
             Exception thrown = null;
             ManualResetEvent done = new ManualResetEvent(false);
             invoker.BeginInvoke(new MethodInvoker(() =>
@@ -100,7 +117,8 @@ namespace Tests
         /// <summary>Closes every open form (on the UI thread); used between tests.</summary>
         public static void CloseAll()
         {
-            invoker.Invoke(new MethodInvoker(() =>
+            Start();
+            IAsyncResult r = invoker.BeginInvoke(new MethodInvoker(() =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
                 {
@@ -108,6 +126,8 @@ namespace Tests
                 }
                 seen.Clear();
             }));
+            // A UI thread stuck in a body that pumps no messages never gets to it: don't hang on it.
+            r.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(10));
         }
 
         public static bool IsMessageBox(Form f)

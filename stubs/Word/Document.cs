@@ -188,7 +188,22 @@ namespace Microsoft.Office.Interop.Word
         void Write(string path)
         {
             using (var fs = new FileStream(path, FileMode.Create, FileAccess.ReadWrite))
-            using (var copy = Pkg.Clone(fs, true)) MakeDocx(copy);
+            using (var copy = Pkg.Clone(fs, true)) { MakeDocx(copy); if (AttachedTemplate != null) RecordTemplate(copy, AttachedTemplate); }
+        }
+
+        // Word names the attached template in settings.xml: w:attachedTemplate, an external relationship.
+        static void RecordTemplate(WordprocessingDocument pkg, string template)
+        {
+            var main = pkg.MainDocumentPart;
+            var part = main.DocumentSettingsPart ?? main.AddNewPart<DocumentSettingsPart>();
+            if (part.Settings == null) part.Settings = new W.Settings();
+            foreach (var old in part.Settings.Elements<W.AttachedTemplate>().ToList())
+            {
+                if (old.Id != null && part.ExternalRelationships.Any(r => r.Id == old.Id.Value)) part.DeleteExternalRelationship(old.Id.Value);
+                old.Remove();
+            }
+            var rel = part.AddExternalRelationship("http://schemas.openxmlformats.org/officeDocument/2006/relationships/attachedTemplate", new Uri(template));
+            part.Settings.AddChild(new W.AttachedTemplate { Id = rel.Id });
         }
 
         public void Protect(WdProtectionType Type, object NoReset, object Password, object UseIRM, object EnforceStyleLock)
