@@ -185,7 +185,7 @@ namespace S1000Dconverter
             {
                 if (nic.OperationalStatus == OperationalStatus.Up) //only return MAC Address from active NICs
                 {
-                    macAddresses[nic.GetPhysicalAddress().ToString()] = nic.GetIPStatistics().BytesSent + nic.GetIPStatistics().BytesReceived;
+                    macAddresses[nic.GetPhysicalAddress().ToString()] = nic.GetIPv4Statistics().BytesSent + nic.GetIPv4Statistics().BytesReceived;
                 }
             }
             long maxValue = 0;

@@ -10,7 +10,7 @@ namespace Tests
         public void AddInStartsWithRibbonLicenceMessageAndSettings()
         {
             TestHome.Fresh();
-            string licence = null;
+            string noLicence = null, licence = null;
             Form settings = null;
             Ui.Run(() =>
             {
@@ -20,9 +20,11 @@ namespace Tests
                 Ui.WhenForm("SettingsForm", f => { settings = f; Ui.Press(f, "Cancel"); });
                 word.Button("Settings and Config.").PerformClick();
 
-                Ui.WhenMessageBox(text => licence = text);
+                Ui.WhenMessageBox(text => noLicence = text);   // LicenseManager: no lic.txt, the MAC to ask for
+                Ui.WhenMessageBox(text => licence = text);     // Ribbon1: the refusal
                 word.Button("Create New S1000D DM").PerformClick();
             });
+            Assert.StartsWith("No License file found in Settings folder.", noLicence);
             Assert.StartsWith("Cannot find a licence for the 'Solrazo S1000D Word Author' tool.", licence);
             Assert.NotNull(settings);
         }

@@ -84,9 +84,12 @@ namespace Tests
         {
             Start();
             Exception thrown = null;
+            bool abandoned = false;
             ManualResetEvent done = new ManualResetEvent(false);
             invoker.BeginInvoke(new MethodInvoker(() =>
             {
+                // A body whose test already timed out (the UI thread was stuck) must not run late.
+                if (Volatile.Read(ref abandoned)) return;
                 try { body(); }
                 catch (Exception ex) { thrown = ex; }
                 finally { done.Set(); }
@@ -96,10 +99,11 @@ namespace Tests
             lock (handlers) { missing = handlers.Select(h => h.What).ToList(); handlers.Clear(); }
             List<Exception> errs;
             lock (errors) { errs = errors.ToList(); errors.Clear(); }
-            if (!finished) { CloseAll(); throw new TimeoutException("UI body still running; waiting for: " + string.Join(", ", missing)); }
-            if (thrown != null) throw new Exception("UI body failed", thrown);
-            if (errs.Count > 0) throw new AggregateException("Exception on the UI thread", errs);
-            if (missing.Count > 0) throw new Exception("Never shown: " + string.Join(", ", missing));
+            if (!finished) { Volatile.Write(ref abandoned, true); CloseAll(); throw new TimeoutException("UI body still running; waiting for: " + string.Join(", ", missing)); }
+            if (thrown != null) errs.Insert(0, thrown);
+            if (missing.Count > 0) errs.Add(new Exception("Never shown: " + string.Join(", ", missing)));
+            if (errs.Count == 1) throw new Exception("UI body failed: " + errs[0].Message, errs[0]);
+            if (errs.Count > 1) throw new AggregateException("UI body failed", errs);
         }
 
         /// <summary>Pumps the UI thread's messages until cond holds (call inside Run).</summary>
