@@ -10,5 +10,24 @@ home="$(mktemp -d)"
 trap 'rm -rf "$home"' EXIT
 export HOME="$home" S1000D_TEST_HOME="$home" XDG_OPEN_LOG="$home/xdg-open.log"
 export PATH="$PWD/stubs:$PATH" MONO_IOMAP=all
-xvfb-run -a -s "-screen 0 1600x1000x24" mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-  tests/bin/Debug/net48/Tests.dll -noappdomain -parallel none -nocolor -xml tests/bin/results.xml "$@"
+results=tests/bin/results.xml
+rm -f "$results"
+setsid xvfb-run -a -s "-screen 0 1600x1000x24" mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+  tests/bin/Debug/net48/Tests.dll -noappdomain -parallel none -nocolor -xml "$results" "$@" &
+runner=$!
+# Mono may not exit while a failed test left the UI thread stuck: once the results are written,
+# give the runner 15 s, then stop it (its whole process group, Xvfb included).
+while kill -0 "$runner" 2>/dev/null; do
+  if [ -s "$results" ]; then
+    for _ in $(seq 15); do kill -0 "$runner" 2>/dev/null && sleep 1; done
+    kill -- -"$runner" 2>/dev/null || true
+    break
+  fi
+  sleep 1
+done
+wait "$runner" || true
+python3 - "$results" <<'PY'
+import sys, xml.etree.ElementTree as E
+a = E.parse(sys.argv[1]).getroot().findall('assembly')
+sys.exit(1 if sum(int(x.get('failed', 0)) + int(x.get('errors', 0)) for x in a) else 0)
+PY
