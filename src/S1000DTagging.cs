@@ -337,9 +337,10 @@ namespace S1000Dconverter
 
                 // In legacy mode the reference controls are read directly (the author's document
                 // is not changed); in the new modes their text already is that markup.
-                string markedText = legacy ? TextWithControlMarkup(range) : text;
+                string flags = EmphasisFlags(range);
+                string markedText = legacy ? TextWithControlMarkup(range, ref flags) : text;
                 string markerId;
-                List<object> inline = ParseInline(markedText, out markerId);
+                List<object> inline = ParseInline(markedText, out markerId, flags);
 
                 switch (style)
                 {
@@ -358,8 +359,10 @@ namespace S1000Dconverter
                         {
                             break;
                         }
+                        // The untitled para0 Container() may open resets lastPara: open it first.
+                        XElement textContainer = Container();
                         lastPara = new XElement("para", inline);
-                        Container().Add(lastPara);
+                        textContainer.Add(lastPara);
                         SetId(lastPara.Parent, markerId);
                         break;
                     case "S1000D Step Title":
@@ -389,7 +392,7 @@ namespace S1000Dconverter
                     case "S1000D WARNING":
                     case "S1000D CAUTION":
                     case "S1000D NOTE":
-                        foreach (XElement notice in Notices(style, markedText))
+                        foreach (XElement notice in Notices(style, markedText, flags))
                         {
                             if (proced)
                             {
@@ -426,7 +429,7 @@ namespace S1000Dconverter
                     case "S1000D Req Conds <reqcond>":
                     case "S1000D Close Up <closereq>":
                         XElement refdm = inline.OfType<XElement>().FirstOrDefault(e => e.Name == "refdm");
-                        string condText = string.Concat(inline.OfType<XText>().Select(t => t.Value)).Trim();
+                        string condText = string.Concat(inline.Where(n => n != refdm).Select(n => n is XText ? ((XText)n).Value : ((XElement)n).Value)).Trim();
                         XElement cond = refdm == null ? new XElement("reqcond", condText) : new XElement("reqcondm", new XElement("reqcond", condText), refdm);
                         if (style == "S1000D Req Conds <reqcond>")
                         {
@@ -518,16 +521,18 @@ namespace S1000Dconverter
             }
         }
 
-        private List<XElement> Notices(string style, string text)
+        private List<XElement> Notices(string style, string text, string flags = null)
         {
             // As in the 2.3 branch of ContentControlConvertToXML, each line of the notice is its
             // own notice element.
             string name = style.Substring(7).ToLower();
             List<XElement> notices = new List<XElement>();
+            int offset = 0;
             foreach (string line in text.Split('\v'))
             {
                 string markerId;
-                List<object> inline = ParseInline(line, out markerId);
+                List<object> inline = ParseInline(line, out markerId, flags == null ? null : flags.Substring(offset, line.Length));
+                offset += line.Length + 1;
                 if (inline.Count > 0)
                 {
                     notices.Add(new XElement(name, new XElement("para", inline)));
@@ -605,16 +610,17 @@ namespace S1000Dconverter
 
         /// <summary>
         /// The text as mixed content: text with the xref and refdm elements of its markup, and the
-        /// number of a RefMarker in it. Any other text is escaped as text.
+        /// number of a RefMarker in it. Any other text is escaped as text; with flags (see
+        /// EmphasisFlags), its bold and italic stretches between the markup become emphasis.
         /// </summary>
-        private List<object> ParseInline(string text, out string markerId)
+        private List<object> ParseInline(string text, out string markerId, string flags = null)
         {
             markerId = null;
             List<object> nodes = new List<object>();
             int position = 0;
             foreach (Match match in inlineTokens.Matches(text))
             {
-                AddText(nodes, text.Substring(position, match.Index - position));
+                AddText(nodes, text.Substring(position, match.Index - position), flags == null ? null : flags.Substring(position, match.Index - position));
                 position = match.Index + match.Length;
                 if (match.Groups[1].Success)
                 {
@@ -630,7 +636,7 @@ namespace S1000Dconverter
                     AddText(nodes, match.Value);
                 }
             }
-            AddText(nodes, text.Substring(position));
+            AddText(nodes, text.Substring(position), flags == null ? null : flags.Substring(position));
             // Leading and trailing spaces of the paragraph are dropped.
             if (nodes.Count > 0 && nodes[0] is XText)
             {
@@ -652,7 +658,88 @@ namespace S1000Dconverter
             }
         }
 
-        private string TextWithControlMarkup(Range range)
+        /// <summary>
+        /// One flag a character of the range's text when AutoConvertBoldAndItalic is set and the
+        /// paragraph is partly bold or italic: '1' bold, '2' italic, '3' both, '0' neither. A
+        /// paragraph bold or italic throughout (as its style makes titles, notices and legends)
+        /// has no emphasis of its own: null.
+        /// </summary>
+        private static string EmphasisFlags(Range range)
+        {
+            if (!GlobalVars.AutoConvertBoldAndItalic)
+            {
+                return null;
+            }
+            // 9999999 is Word's wdUndefined: some characters have it, some not.
+            bool bold = range.Font.Bold == 9999999;
+            bool italic = range.Font.Italic == 9999999;
+            if (!bold && !italic)
+            {
+                return null;
+            }
+            StringBuilder flags = new StringBuilder();
+            for (int p = range.Start; p < range.End; p++)
+            {
+                Range character = range.Document.Range(p, p + 1);
+                int flag = (bold && character.Font.Bold == -1 ? 1 : 0) + (italic && character.Font.Italic == -1 ? 2 : 0);
+                flags.Append((char)('0' + flag), character.Text.Length);
+            }
+            return flags.ToString();
+        }
+
+        /// <summary>
+        /// The text, with its stretches of one bold/italic flag other than '0' in 2.3 emphasis
+        /// (emph em01 bold, em02 italic, nested for both). Spaces after a stretch are left out of
+        /// it; they go with the next (as the whitespace-only text between two elements would be
+        /// lost when XSLTConvert reloads the 4.2 file).
+        /// </summary>
+        private static void AddText(List<object> nodes, string text, string flags)
+        {
+            if (flags == null)
+            {
+                AddText(nodes, text);
+                return;
+            }
+            int start = 0;
+            while (start < text.Length)
+            {
+                char flag = ' ';
+                int end = start;
+                while (end < text.Length && (flag == ' ' || char.IsWhiteSpace(text[end]) || flags[end] == flag))
+                {
+                    if (flag == ' ' && !char.IsWhiteSpace(text[end]))
+                    {
+                        flag = flags[end];
+                    }
+                    end++;
+                }
+                while (flag != ' ' && flag != '0' && char.IsWhiteSpace(text[end - 1]))
+                {
+                    end--;
+                }
+                string part = text.Substring(start, end - start);
+                object emphasis = Clean(part, false);
+                if (flag == ' ' || flag == '0' || ((string)emphasis).Trim() == "")
+                {
+                    AddText(nodes, part);
+                }
+                else
+                {
+                    if (flag != '1')
+                    {
+                        emphasis = new XElement("emphasis", new XAttribute("emph", "em02"), emphasis);
+                    }
+                    if (flag != '2')
+                    {
+                        emphasis = new XElement("emphasis", new XAttribute("emph", "em01"), emphasis);
+                    }
+                    nodes.Add(emphasis);
+                }
+                start = end;
+            }
+        }
+
+        private string TextWithControlMarkup(Range range, ref string flags)
         {
             string text = range.Text;
             int position = 0;
@@ -681,6 +768,10 @@ namespace S1000Dconverter
                     continue;
                 }
                 text = text.Substring(0, index) + markup + text.Substring(index + ccText.Length);
+                if (flags != null)
+                {
+                    flags = flags.Substring(0, index) + new string('0', markup.Length) + flags.Substring(index + ccText.Length);
+                }
                 position = index + markup.Length;
                 handled = cc.Range;
             }
@@ -826,10 +917,13 @@ namespace S1000Dconverter
                 {
                     string markerId;
                     XElement entry = new XElement("entry");
-                    string cellText = legacy ? TextWithControlMarkup(cell.Range) : cell.Range.Text;
+                    string flags = EmphasisFlags(cell.Range);
+                    string cellText = legacy ? TextWithControlMarkup(cell.Range, ref flags) : cell.Range.Text;
+                    int offset = 0;
                     foreach (string line in cellText.TrimEnd('\r', '\a').Split('\r'))
                     {
-                        entry.Add(new XElement("para", ParseInline(line, out markerId)));
+                        entry.Add(new XElement("para", ParseInline(line, out markerId, flags == null ? null : flags.Substring(offset, line.Length))));
+                        offset += line.Length + 1;
                     }
                     rowElement.Add(entry);
                     foreach (InlineShape shape in cell.Range.InlineShapes)

@@ -27,10 +27,10 @@ namespace Tests
     /// </summary>
     public class LegacyTests
     {
-        static readonly string[] Codes = { "AB", "A", "00", "1", "0", "00", "00", "A", "520", "A", "A" };
-        static readonly string Dmc = "DMC-AB-A-00-10-00-00A-520A-A";
-        static readonly string DescDmc = "DMC-AB-A-00-10-00-00A-040A-A";
-        static readonly string FullDmc = Dmc + "_001-00_EN-US";
+        internal static readonly string[] Codes = { "AB", "A", "00", "1", "0", "00", "00", "A", "520", "A", "A" };
+        internal static readonly string Dmc = "DMC-AB-A-00-10-00-00A-520A-A";
+        internal static readonly string DescDmc = "DMC-AB-A-00-10-00-00A-040A-A";
+        internal static readonly string FullDmc = Dmc + "_001-00_EN-US";
 
         [Fact]
         public void R2_WorkbenchCopiesTheS1000DStylesAddsThePaneAndTurnsFormsDesignOn()
@@ -375,7 +375,7 @@ namespace Tests
         /// <summary>Run (validation pass; OK to build; the page-credit check refuses, as it must),
         /// then the build pass behind that check: BreakUpWordDoc.splitDoc(doc, false). With parse,
         /// the schema check runs and its results form is shown.</summary>
-        static XDocument RunAndBuild(LegacyTaskPane pane, Word.Document doc, List<string> said, bool parse, int modules)
+        internal static XDocument RunAndBuild(LegacyTaskPane pane, Word.Document doc, List<string> said, bool parse, int modules)
         {
             Ui.Find<CheckBox>(pane, "checkBoxParse").Checked = parse;
             Ui.WhenMessageBox(said.Add, "OK");
@@ -386,12 +386,13 @@ namespace Tests
             if (parse) Ui.WhenForm("FormValidationResults", f => f.Close());
             Type split = typeof(GlobalVars).Assembly.GetType("S1000Dconverter.BreakUpWordDoc");
             split.GetMethod("splitDoc").Invoke(Activator.CreateInstance(split), new object[] { doc, false });
-            return XDocument.Load(Path.Combine(GlobalVars.pathToOutput, FullDmc + ".xml"));
+            string built = Path.Combine(GlobalVars.pathToOutput, FullDmc + ".xml");
+            return File.Exists(built) ? XDocument.Load(built) : null;
         }
 
         /// <summary>The settings reread and the mode set, as the ribbon's "Convert Word to S1000D"
         /// does around its licence check; then what it calls behind the check; the pane docked.</summary>
-        static LegacyTaskPane Workbench(WordHost word)
+        internal static LegacyTaskPane Workbench(WordHost word)
         {
             ReadSettings();
             GlobalVars.mode = "legacy";
@@ -410,7 +411,7 @@ namespace Tests
             settings.GetMethod("readDefaultsFromSettingsFile").Invoke(Activator.CreateInstance(settings), new object[] { string.Empty });
         }
 
-        static void Setting(string name, string value)
+        internal static void Setting(string name, string value)
         {
             XDocument settings = XDocument.Load(GlobalVars.pathToTemplates);
             settings.Descendants("template").First().Element(name).Value = value;
@@ -418,7 +419,7 @@ namespace Tests
         }
 
         /// <summary>A DMRL of two records (procedural 520 and descriptive 040), named in the settings.</summary>
-        static string WriteDmrl()
+        internal static string WriteDmrl()
         {
             Func<string[], string, string, XElement> record = (c, tech, info) => new XElement("datamodule",
                 new XElement("dmc", "DMC-" + c[0] + "-" + c[1] + "-" + c[2] + "-" + c[3] + c[4] + "-" + c[5] + "-" + c[6] + c[7] + "-" + c[8] + c[9] + "-" + c[10]),
@@ -441,7 +442,7 @@ namespace Tests
 
         /// <summary>L1: the paragraphs selected, "DM Container" double-clicked, the type ticked and
         /// that DMRL row chosen in DMRLpicker (shown modeless); returns the new container.</summary>
-        static Word.ContentControl Container(LegacyTaskPane pane, Word.Document doc, string first, string last, string type, int row)
+        internal static Word.ContentControl Container(LegacyTaskPane pane, Word.Document doc, string first, string last, string type, int row)
         {
             SelectParagraphs(doc, first, last);
             int before = doc.ContentControls.Count;
@@ -467,7 +468,7 @@ namespace Tests
         }
 
         /// <summary>Double-clicks the pane's list entry (on the item, as the mouse would).</summary>
-        static void DoubleClick(LegacyTaskPane pane, string item)
+        internal static void DoubleClick(LegacyTaskPane pane, string item)
         {
             Mouse(pane, item, "OnMouseDoubleClick", 2);
         }
@@ -490,7 +491,7 @@ namespace Tests
                 .Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, clicks, r.X + 5, r.Y + r.Height / 2, 0) });
         }
 
-        static Word.ContentControl Control(Word.Document doc, string title)
+        internal static Word.ContentControl Control(Word.Document doc, string title)
         {
             return doc.ContentControls.Single(c => c.Title == title);
         }
@@ -500,13 +501,13 @@ namespace Tests
             return doc.Styles.Select(s => s.NameLocal).Where(n => n.StartsWith("S1000D")).ToList();
         }
 
-        static string StyleOf(Word.Paragraph p)
+        internal static string StyleOf(Word.Paragraph p)
         {
             object style = p.get_Style();
             return ((Word.Style)style).NameLocal;
         }
 
-        static void SetStyle(Word.Document doc, string start, string style)
+        internal static void SetStyle(Word.Document doc, string start, string style)
         {
             object name = style;
             doc.Paragraphs.First(p => p.Range.Text.StartsWith(start)).set_Style(ref name);
@@ -528,12 +529,12 @@ namespace Tests
             throw new Exception("Text not found: " + text);
         }
 
-        static void SelectText(Word.Document doc, string text)
+        internal static void SelectText(Word.Document doc, string text)
         {
             Find(doc, text).Select();
         }
 
-        static void Caret(Word.Document doc, string after)
+        internal static void Caret(Word.Document doc, string after)
         {
             int end = Find(doc, after).End;
             doc.Range(end, end).Select();
@@ -552,7 +553,7 @@ namespace Tests
         /// <summary>A .docx in $HOME: one paragraph per entry ("\v" a manual line break), with the
         /// prefixes "H:" (style Legacy Heading), "*" (bullet list), "#" (numbered list), or the
         /// entry "[picture]" (an inline PNG).</summary>
-        static string Docx(string name, params string[] paragraphs)
+        internal static string Docx(string name, params string[] paragraphs)
         {
             string path = Path.Combine(TestHome.Home, name + ".docx");
             using (WordprocessingDocument pkg = WordprocessingDocument.Create(path, WordprocessingDocumentType.Document))

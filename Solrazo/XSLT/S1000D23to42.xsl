@@ -252,6 +252,13 @@
     </dmRef>
   </xsl:template>
 
+  <!-- 2.3 emphasis@emph (em01 bold, em02 italic) is 4.2 emphasis@emphasisType. -->
+  <xsl:template match="emphasis/@emph">
+    <xsl:attribute name="emphasisType">
+      <xsl:value-of select="."/>
+    </xsl:attribute>
+  </xsl:template>
+
   <!-- Everything else (title, para, figure, legend, table, tgroup, thead, tbody, row, entry,
        emphasis) keeps its name and attributes, in no namespace. -->
   <xsl:template match="*">

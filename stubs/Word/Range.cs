@@ -19,6 +19,8 @@ namespace Microsoft.Office.Interop.Word
 
         internal Document Doc { get { return St.Doc; } }
 
+        public Document Document { get { return St.Doc; } }
+
         public int Start { get { return S; } }
 
         public int End { get { return E; } }
@@ -366,6 +368,42 @@ namespace Microsoft.Office.Interop.Word
                     rpr.FontSizeComplexScript = new W.FontSizeComplexScript { Val = half };
                 }
             }
+        }
+
+        /// <summary>As Word: -1 if every character of the range is bold, 0 if none is, 9999999
+        /// (wdUndefined) if some are. A run's own w:b counts, else its character style's, else its
+        /// paragraph style's (each with the styles it is based on). Paragraph marks are not counted.</summary>
+        public int Bold { get { return Flag<W.Bold>(); } }
+
+        /// <summary>As Bold, for w:i.</summary>
+        public int Italic { get { return Flag<W.Italic>(); } }
+
+        int Flag<T>() where T : W.OnOffType
+        {
+            int on = 0, off = 0;
+            foreach (var g in range.St.SegsIn(range.S, range.E))
+            {
+                var run = g.K == 'T' || g.K == 'F' || g.K == 'S' ? g.El.Parent as W.Run : null;
+                if (run == null) continue;
+                var rpr = run.RunProperties;
+                T t = rpr == null ? null : rpr.GetFirstChild<T>();
+                if (t == null && rpr != null && rpr.RunStyle != null) t = StyleFlag<T>(range.Doc.StyleById(rpr.RunStyle.Val));
+                var p = run.Ancestors<W.Paragraph>().FirstOrDefault();
+                if (t == null && p != null) t = StyleFlag<T>(Style.OfParagraph(range.Doc, p));
+                if (t != null && (t.Val == null || t.Val.Value)) on++; else off++;
+            }
+            return on > 0 && off > 0 ? 9999999 : on > 0 ? -1 : 0;
+        }
+
+        T StyleFlag<T>(Style st) where T : W.OnOffType
+        {
+            for (int d = 0; st != null && st.El != null && d < 20; d++)
+            {
+                var t = st.El.StyleRunProperties == null ? null : st.El.StyleRunProperties.GetFirstChild<T>();
+                if (t != null) return t;
+                st = st.El.BasedOn == null ? null : range.Doc.StyleById(st.El.BasedOn.Val);
+            }
+            return null;
         }
     }
 
