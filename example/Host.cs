@@ -138,7 +138,10 @@ namespace Host
         int ToDoc(int index)
         {
             int line = Math.Min(text.GetLineFromCharIndex(index), lineStarts.Length - 1);
-            return lineStarts[line] + index - text.GetFirstCharIndexFromLine(line);
+            int offset = index - text.GetFirstCharIndexFromLine(line), p = lineStarts[line];
+            // A content control's marks take a position each but no character: step over them.
+            while (app.ActiveDocument.Range(lineStarts[line], p).Text.Length < offset) p++;
+            return p;
         }
     }
 }
