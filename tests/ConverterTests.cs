@@ -10,6 +10,7 @@ using DocumentFormat.OpenXml.Packaging;
 using S1000Dconverter;
 using Xunit;
 using static Tests.LegacyTests;
+using static Tests.TestHome;
 using W = DocumentFormat.OpenXml.Wordprocessing;
 using Word = Microsoft.Office.Interop.Word;
 
@@ -237,9 +238,7 @@ namespace Tests
                     }
                 }
             }
-            WordHost word = WordHost.Start(path);
-            doc = word.Doc;
-            LegacyTaskPane pane = Workbench(word);
+            LegacyTaskPane pane = Workbench(path, out doc);
             for (int i = 0; i < entries.Length; i++)
             {
                 if (!entries[i].StartsWith("[")) SetStyle(doc, Regex.Replace(texts[i], "{b?i?:([^}]*)}", "$1"), "S1000D " + entries[i].Substring(0, entries[i].IndexOf(": ")));

@@ -12,6 +12,7 @@ using DocumentFormat.OpenXml.Packaging;
 using Microsoft.Office.Tools;
 using S1000Dconverter;
 using Xunit;
+using static Tests.TestHome;
 using A = DocumentFormat.OpenXml.Drawing;
 using DW = DocumentFormat.OpenXml.Drawing.Wordprocessing;
 using PIC = DocumentFormat.OpenXml.Drawing.Pictures;
@@ -61,10 +62,8 @@ namespace Tests
             string dmrl = WriteDmrl();
             Setting("forceContainerDMC", "no");
             string path = Docx("manual", "Intro", "Disconnect the battery.", "Remove the pump.", "About the pump.", "End");
-            Ui.Run(() =>
+            OnWorkbench(path, (word, pane) =>
             {
-                WordHost word = WordHost.Start(path);
-                LegacyTaskPane pane = Workbench(word);
                 Word.ContentControl proc = Container(pane, word.Doc, "Disconnect", "Remove", "radioButtonProcedural", 0);
 
                 Assert.Equal("P* Fuel pump * Remove procedure", proc.Title);
@@ -90,21 +89,14 @@ namespace Tests
             string path = Docx("manual", "Torque wrench, TW-88, 2", "Sealant, S-100, 1", "O-ring, OR-5, 4");
             Ui.Run(() =>
             {
-                WordHost word = WordHost.Start(path);
-                Word.Document doc = word.Doc;
-                LegacyTaskPane pane = Workbench(word);
-                SelectText(doc, "Torque wrench, TW-88, 2");
-                DoubleClick(pane, "Support Equipment Item");
-                SelectText(doc, "Sealant, S-100, 1");
-                DoubleClick(pane, "Supply Item");
-                SelectText(doc, "O-ring, OR-5, 4");
-                DoubleClick(pane, "Spare Item");
-                SelectText(doc, "Torque wrench");
-                ContextMenuItem(pane, "Support Equipment Item", "Nomenclature");
-                SelectText(doc, "TW-88");
-                ContextMenuItem(pane, "Support Equipment Item", "Part Number");
-                SelectText(doc, "2");
-                ContextMenuItem(pane, "Support Equipment Item", "Qty");
+                Word.Document doc;
+                LegacyTaskPane pane = Workbench(path, out doc);
+                DoubleClickOn(pane, doc, "Torque wrench, TW-88, 2", "Support Equipment Item");
+                DoubleClickOn(pane, doc, "Sealant, S-100, 1", "Supply Item");
+                DoubleClickOn(pane, doc, "O-ring, OR-5, 4", "Spare Item");
+                ToolPart(pane, doc, "Torque wrench", "Nomenclature");
+                ToolPart(pane, doc, "TW-88", "Part Number");
+                ToolPart(pane, doc, "2", "Qty");
 
                 Word.ContentControl tool = Control(doc, "Support Equipment");
                 Assert.Equal("supequi", tool.Tag);
@@ -124,9 +116,8 @@ namespace Tests
             string path = Docx("manual", "Fuel is flammable.", "Disconnect the battery.");
             Ui.Run(() =>
             {
-                WordHost word = WordHost.Start(path);
-                Word.Document doc = word.Doc;
-                LegacyTaskPane pane = Workbench(word);
+                Word.Document doc;
+                LegacyTaskPane pane = Workbench(path, out doc);
                 SetStyle(doc, "Fuel", "S1000D WARNING");
                 SelectParagraphs(doc, "Fuel", null);
                 DoubleClick(pane, "Safety Conditions");
@@ -149,9 +140,8 @@ namespace Tests
             XDocument dm = null;
             Ui.Run(() =>
             {
-                WordHost word = WordHost.Start(path);
-                Word.Document doc = word.Doc;
-                LegacyTaskPane pane = Workbench(word);
+                Word.Document doc;
+                LegacyTaskPane pane = Workbench(path, out doc);
                 foreach (string p in new[] { "Remove", "See", "Refer" }) SetStyle(doc, p, "S1000D Step1");
                 Container(pane, doc, "Remove", "Refer", "radioButtonProcedural", 0);
 
@@ -201,10 +191,8 @@ namespace Tests
         {
             TestHome.Fresh();
             string path = Docx("manual", "Text");
-            Ui.Run(() =>
+            OnWorkbench(path, (word, pane) =>
             {
-                WordHost word = WordHost.Start(path);
-                LegacyTaskPane pane = Workbench(word);
                 int panes = word.Panes.Count;
                 Ui.Press(pane, "buttonStyleMapping");
 
@@ -221,10 +209,8 @@ namespace Tests
         {
             TestHome.Fresh();
             string path = Docx("manual", "Plain text", "Styled step");
-            Ui.Run(() =>
+            OnWorkbench(path, (word, pane) =>
             {
-                WordHost word = WordHost.Start(path);
-                LegacyTaskPane pane = Workbench(word);
                 SetStyle(word.Doc, "Styled", "S1000D Step1");
 
                 Ui.Find<CheckBox>(pane, "checkBoxHightlight").Checked = true;
@@ -247,10 +233,8 @@ namespace Tests
                 "<styles><style><old>Legacy Heading</old><new>S1000D Para0 Title</new></style></styles>");
             string path = Docx("manual", "H:Pump", "*Bolt", "#Loosen", "Plain");
             List<string> said = new List<string>();
-            Ui.Run(() =>
+            OnWorkbench(path, (word, pane) =>
             {
-                WordHost word = WordHost.Start(path);
-                LegacyTaskPane pane = Workbench(word);
                 Ui.Find<CheckBox>(pane, "checkBoxAutoConvertBulletLists").Checked = true;
                 Ui.Find<CheckBox>(pane, "checkBoxAutoConvertNumberedLists").Checked = true;
                 for (int i = 0; i < 4; i++) Ui.WhenMessageBox(said.Add, i < 3 ? "Yes" : "OK");
@@ -278,9 +262,8 @@ namespace Tests
             string said = null;
             Ui.Run(() =>
             {
-                WordHost word = WordHost.Start(path);
-                Word.Document doc = word.Doc;
-                LegacyTaskPane pane = Workbench(word);
+                Word.Document doc;
+                LegacyTaskPane pane = Workbench(path, out doc);
                 SetStyle(doc, "Open", "S1000D Step1");
                 SetStyle(doc, "Pump", "S1000D Step Title");
                 SetStyle(doc, "Valve", "S1000D Step Title");
@@ -313,9 +296,8 @@ namespace Tests
             string[] checks = null;
             Ui.Run(() =>
             {
-                WordHost word = WordHost.Start(path);
-                Word.Document doc = word.Doc;
-                LegacyTaskPane pane = Workbench(word);
+                Word.Document doc;
+                LegacyTaskPane pane = Workbench(path, out doc);
                 SetStyle(doc, "Fuel is", "S1000D WARNING");
                 SetStyle(doc, "Disconnect", "S1000D Step1");
                 SetStyle(doc, "Fuel pump", "S1000D Figure Title");
@@ -326,12 +308,9 @@ namespace Tests
                 Container(pane, doc, "About", "The pump", "radioButtonDescriptive", 1);
                 SelectParagraphs(doc, "Fuel is", null);
                 DoubleClick(pane, "Safety Conditions");
-                SelectText(doc, "Torque wrench, TW-88, 2");
-                DoubleClick(pane, "Support Equipment Item");
-                SelectText(doc, "Torque wrench");
-                ContextMenuItem(pane, "Support Equipment Item", "Nomenclature");
-                SelectText(doc, "TW-88");
-                ContextMenuItem(pane, "Support Equipment Item", "Part Number");
+                DoubleClickOn(pane, doc, "Torque wrench, TW-88, 2", "Support Equipment Item");
+                ToolPart(pane, doc, "Torque wrench", "Nomenclature");
+                ToolPart(pane, doc, "TW-88", "Part Number");
 
                 dm42 = RunAndBuild(pane, doc, said, true, 2);
                 desc42 = XDocument.Load(Path.Combine(GlobalVars.pathToOutput, DescDmc + "_001-00_EN-US.xml"));
@@ -398,24 +377,26 @@ namespace Tests
             GlobalVars.mode = "legacy";
             typeof(Ribbon1).GetMethod("RunS1000DWorkbench", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(word.Ribbon, null);
             LegacyTaskPane pane = (LegacyTaskPane)word.Panes[word.Panes.Count - 1].Control;
-            Form host = new Form { Width = 300, Height = 950, Text = "S1000D" };
-            pane.Dock = DockStyle.Fill;
-            host.Controls.Add(pane);
-            host.Show();
+            ShowDocked(pane, 300, 950, "S1000D");
             return pane;
         }
 
-        static void ReadSettings()
+        /// <summary>Inside Ui.Run: Word with the document at path opened, Workbench, then body.</summary>
+        static void OnWorkbench(string path, Action<WordHost, LegacyTaskPane> body)
         {
-            Type settings = typeof(GlobalVars).Assembly.GetType("S1000Dconverter.ReadWriteSettings");
-            settings.GetMethod("readDefaultsFromSettingsFile").Invoke(Activator.CreateInstance(settings), new object[] { string.Empty });
+            Ui.Run(() =>
+            {
+                WordHost word = WordHost.Start(path);
+                body(word, Workbench(word));
+            });
         }
 
-        internal static void Setting(string name, string value)
+        /// <summary>Word with the document at path opened, then Workbench.</summary>
+        internal static LegacyTaskPane Workbench(string path, out Word.Document doc)
         {
-            XDocument settings = XDocument.Load(GlobalVars.pathToTemplates);
-            settings.Descendants("template").First().Element(name).Value = value;
-            settings.Save(GlobalVars.pathToTemplates);
+            WordHost word = WordHost.Start(path);
+            doc = word.Doc;
+            return Workbench(word);
         }
 
         /// <summary>A DMRL of two records (procedural 520 and descriptive 040), named in the settings.</summary>
@@ -459,9 +440,6 @@ namespace Tests
             return doc.ContentControls.Single(c => ((c.Title ?? "").StartsWith("P*") || (c.Title ?? "").StartsWith("D*")) && c.Range.Text.Contains(first));
         }
 
-        static readonly string[] CodeBoxes = { "TextBoxMI", "TextBoxSD", "TextBoxSys", "TextBoxSubSys", "TextBoxSubSubSys",
-            "TextBoxUnit", "TextBoxDC", "TextBoxDCV", "TextBoxInfoCode", "TextBoxInfoCV", "TextBoxLoc" };
-
         static List<string> Items(LegacyTaskPane pane)
         {
             return Ui.Find<ListBox>(pane, "listBox1").Items.Cast<object>().Select(o => o.ToString()).ToList();
@@ -479,6 +457,20 @@ namespace Tests
             Mouse(pane, item, "OnMouseClick", 1);
             ContextMenu menu = (ContextMenu)typeof(LegacyTaskPane).GetField("cm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pane);
             menu.MenuItems.Cast<MenuItem>().Single(m => m.Text == menuItem).PerformClick();
+        }
+
+        /// <summary>The text selected, then the pane's entry double-clicked.</summary>
+        static void DoubleClickOn(LegacyTaskPane pane, Word.Document doc, string text, string item)
+        {
+            SelectText(doc, text);
+            DoubleClick(pane, item);
+        }
+
+        /// <summary>The text of a support equipment item selected and tagged as that part of it (L2).</summary>
+        static void ToolPart(LegacyTaskPane pane, Word.Document doc, string text, string menuItem)
+        {
+            SelectText(doc, text);
+            ContextMenuItem(pane, "Support Equipment Item", menuItem);
         }
 
         static void Mouse(LegacyTaskPane pane, string item, string handler, int clicks)

@@ -10,6 +10,7 @@ using DocumentFormat.OpenXml.Packaging;
 using Microsoft.Office.Tools;
 using S1000Dconverter;
 using Xunit;
+using static Tests.TestHome;
 using W = DocumentFormat.OpenXml.Wordprocessing;
 using Word = Microsoft.Office.Interop.Word;
 
@@ -23,17 +24,14 @@ namespace Tests
     {
         static readonly string[] Codes = { "ABC", "A", "29", "1", "0", "05", "01", "A", "040", "A", "A" };
         const string Dmc = "DMC-ABC-A-29-10-05-01A-040A-A";
+        static readonly string[] OtherCodes = { "XYZ", "B", "32", "4", "1", "10", "00", "B", "520", "B", "C" };
 
         [Fact]
         public void N1_OkMakesTheDocumentFromTheTemplateFillsItAndShowsThePane()
         {
             TestHome.Fresh();
-            Ui.Run(() =>
+            Procedural((word, pane, doc) =>
             {
-                WordHost word = Begin();
-                NewDMTaskPane pane = NewDM(word, "CheckBoxProcedural", "Hydraulic pump", "Removal");
-
-                Word.Document doc = word.App.ActiveDocument;
                 string path = Path.Combine(TestHome.Solrazo, "Output", Dmc + "_Hydraulic pump-Removal.docx");
                 Assert.Equal(Path.GetFullPath(path), doc.FullName);
                 Assert.True(File.Exists(path));
@@ -60,8 +58,7 @@ namespace Tests
             Ui.Run(() =>
             {
                 WordHost word = Begin();
-                NewDMform form = new NewDMform();
-                form.Show();
+                NewDMform form = ShowForm();
                 Fill(form, "Hydraulic pump", "", Codes);
                 Ui.WhenMessageBox(said.Add);
                 Ui.Press(form, "ButtonOK");
@@ -83,12 +80,10 @@ namespace Tests
             Ui.Run(() =>
             {
                 Begin();
-                NewDMform form = new NewDMform();
-                form.Show();
+                NewDMform form = ShowForm();
                 Ui.WhenForm("DMRLpicker", PickSecondRecord);
                 Ui.Press(form, "ButtonDMRLPicker");
-                Assert.Equal(new[] { "XYZ", "B", "32", "4", "1", "10", "00", "B", "520", "B", "C" },
-                    CodeBoxes.Select(b => Ui.Find<Control>(form, b).Text).ToArray());
+                Assert.Equal(OtherCodes, CodeBoxes.Select(b => Ui.Find<Control>(form, b).Text).ToArray());
                 Assert.Equal("Main gear", Ui.Find<Control>(form, "textBoxTechName").Text);
                 Assert.Equal("Install", Ui.Find<Control>(form, "textBoxInfoName").Text);
                 form.Close();
@@ -102,8 +97,7 @@ namespace Tests
             Ui.Run(() =>
             {
                 Begin();
-                NewDMform form = new NewDMform();
-                form.Show();
+                NewDMform form = ShowForm();
                 Ui.WhenForm("infoCodeForm", f =>
                 {
                     DataGridView grid = Ui.Find<DataGridView>(f, "dataGridViewInfoCodes");
@@ -132,8 +126,7 @@ namespace Tests
 
                 WordHost word = WordHost.Start(saved);
                 ReadSettings();
-                NewDMform form = new NewDMform();
-                form.Show();
+                NewDMform form = ShowForm();
                 Ui.Press(form, "ButtonContinueWithOpenDocument");
                 Assert.False(form.Visible);
                 Assert.Equal("newDesc", GlobalVars.mode);
@@ -156,11 +149,8 @@ namespace Tests
             Setting("spareCir", WriteXml("spares.xml", new XElement("dmodule", new XElement("partSpec",
                 new XElement("partIdent", new XAttribute("partNumberValue", "P-55"), new XAttribute("manufacturerCodeValue", "K2000")),
                 new XElement("descrForPart", "O-ring")))));
-            Ui.Run(() =>
+            Procedural((word, pane, doc) =>
             {
-                WordHost word = Begin();
-                NewDMTaskPane pane = NewDM(word, "CheckBoxProcedural", "Hydraulic pump", "Removal");
-                Word.Document doc = word.App.ActiveDocument;
                 Ui.WhenForm("CIRpicker", f => InsertRows(f, 0, 1));
                 DoubleClick(pane, "Add Tool");
                 Ui.WhenForm("CIRpicker", f => InsertRows(f, 0));
@@ -187,16 +177,12 @@ namespace Tests
             Setting("cautionCir", WriteXml("cautions.xml", new XElement("dmodule", new XElement("cautionSpec",
                 new XElement("cautionIdent", new XAttribute("cautionIdentNumber", "C01")),
                 new XElement("warningAndCautionPara", "Do not bend the pipes.")))));
-            Ui.Run(() =>
+            Procedural((word, pane, doc) =>
             {
-                WordHost word = Begin();
-                NewDMTaskPane pane = NewDM(word, "CheckBoxProcedural", "Hydraulic pump", "Removal");
-                Word.Document doc = word.App.ActiveDocument;
                 StepText(doc, 1, "\r");
                 foreach (string kind in new[] { "Warning", "Caution" })
                 {
-                    int at = Para(doc, "S1000D Step1").Range.Start;
-                    doc.Range(at, at).Select();
+                    Caret(doc, Para(doc, "S1000D Step1").Range.Start);
                     Ui.WhenForm("CIRpicker", f => InsertRows(f, 0));
                     DoubleClick(pane, "Add " + kind);
                 }
@@ -212,22 +198,16 @@ namespace Tests
         public void N7_FigureRefInsertsItsControlAtTheSelection()
         {
             TestHome.Fresh();
-            Ui.Run(() =>
+            Procedural((word, pane, doc) =>
             {
-                WordHost word = Begin();
-                NewDMTaskPane pane = NewDM(word, "CheckBoxProcedural", "Hydraulic pump", "Removal");
-                Word.Document doc = word.App.ActiveDocument;
-                int at = StepText(doc, 1, "Remove the pump, see ");
-                doc.Range(at, at).Select();
                 Ui.WhenForm("FigureRefForm", f =>
                 {
                     Ui.Find<Control>(f, "TextBoxFigNo").Text = "2";
                     Ui.Find<Control>(f, "TextBoxFigItemNo").Text = "5";
                     Ui.Press(f, "ButtonOK");
                 });
-                DoubleClick(pane, "Figure Ref");
+                Word.ContentControl cc = StepRef(pane, doc, "Remove the pump, see ", "Figure Ref", "Fig Xref");
 
-                Word.ContentControl cc = Control(doc, "Fig Xref");
                 Assert.Equal("5, fig-0002", cc.Tag);
                 Assert.Equal("5, fig-0002", cc.PlaceholderText.Value);
                 Assert.StartsWith("Remove the pump, see 5, fig-0002", Para(doc, "S1000D Step1").Range.Text);
@@ -238,21 +218,15 @@ namespace Tests
         public void N8_TableRefInsertsItsControlAtTheSelection()
         {
             TestHome.Fresh();
-            Ui.Run(() =>
+            Procedural((word, pane, doc) =>
             {
-                WordHost word = Begin();
-                NewDMTaskPane pane = NewDM(word, "CheckBoxProcedural", "Hydraulic pump", "Removal");
-                Word.Document doc = word.App.ActiveDocument;
-                int at = StepText(doc, 1, "Torques are in ");
-                doc.Range(at, at).Select();
                 Ui.WhenForm("TableRefForm", f =>
                 {
                     Ui.Find<Control>(f, "TextBoxTableNo").Text = "3";
                     Ui.Press(f, "ButtonOK");
                 });
-                DoubleClick(pane, "Table Ref");
+                Word.ContentControl cc = StepRef(pane, doc, "Torques are in ", "Table Ref", "Table Xref");
 
-                Word.ContentControl cc = Control(doc, "Table Xref");
                 Assert.Equal("tab-0003", cc.Tag);
                 Assert.StartsWith("Torques are in tab-0003", Para(doc, "S1000D Step1").Range.Text);
             });
@@ -262,15 +236,10 @@ namespace Tests
         public void N9_ResourcesRefTagsTheSelectionWithTheChosenItemsId()
         {
             TestHome.Fresh();
-            Ui.Run(() =>
+            Procedural((word, pane, doc) =>
             {
-                WordHost word = Begin();
-                NewDMTaskPane pane = NewDM(word, "CheckBoxProcedural", "Hydraulic pump", "Removal");
-                Word.Document doc = word.App.ActiveDocument;
                 CellText(doc, doc.Tables[4].Cell(2, 1), "Grease");
                 CellText(doc, doc.Tables[4].Cell(2, 3), "S-7");
-                int at = StepText(doc, 1, "Apply ");
-                doc.Range(at, at).Select();
                 Ui.WhenForm("ResourcePicker", f =>
                 {
                     DataGridView grid = Ui.Find<DataGridView>(f, "dataGridViewResourcesSE");
@@ -278,9 +247,8 @@ namespace Tests
                     grid.Rows[0].Selected = true;
                     Ui.Press(f, "buttonSelect");
                 });
-                DoubleClick(pane, "Resources Ref");
+                Word.ContentControl cc = StepRef(pane, doc, "Apply ", "Resources Ref", "sup-0001");
 
-                Word.ContentControl cc = Control(doc, "sup-0001");
                 Assert.Equal("Supply", cc.Tag);
                 Assert.Equal("Grease (S-7)", cc.PlaceholderText.Value);
                 Assert.StartsWith("Apply Grease (S-7)", Para(doc, "S1000D Step1").Range.Text);
@@ -292,13 +260,8 @@ namespace Tests
         {
             TestHome.Fresh();
             Setting("dmrl", WriteDmrl());
-            Ui.Run(() =>
+            Procedural((word, pane, doc) =>
             {
-                WordHost word = Begin();
-                NewDMTaskPane pane = NewDM(word, "CheckBoxProcedural", "Hydraulic pump", "Removal");
-                Word.Document doc = word.App.ActiveDocument;
-                int at = StepText(doc, 1, "Refer to ");
-                doc.Range(at, at).Select();
                 // The picker is modal over the form: pressed after this handler returns.
                 Ui.WhenForm("RefDMForm", f => f.BeginInvoke(new MethodInvoker(() =>
                 {
@@ -306,9 +269,8 @@ namespace Tests
                     Ui.Press(f, "ButtonOK");
                 })));
                 Ui.WhenForm("DMRLpicker", PickSecondRecord);
-                DoubleClick(pane, "DM Ref");
+                Word.ContentControl cc = StepRef(pane, doc, "Refer to ", "DM Ref", "RefDM");
 
-                Word.ContentControl cc = Control(doc, "RefDM");
                 Assert.Equal("refdm", cc.Tag);
                 Assert.Equal("DMC-XYZ-B-32-4-1-10-00-B-520-B-C", cc.PlaceholderText.Value);
                 Assert.StartsWith("Refer to DMC-XYZ-B-32-4-1-10-00-B-520-B-C", Para(doc, "S1000D Step1").Range.Text);
@@ -320,17 +282,13 @@ namespace Tests
         public void N11_StepRefPointsAtAChosenRefMarker()
         {
             TestHome.Fresh();
-            Ui.Run(() =>
+            Procedural((word, pane, doc) =>
             {
-                WordHost word = Begin();
-                NewDMTaskPane pane = NewDM(word, "CheckBoxProcedural", "Hydraulic pump", "Removal");
-                Word.Document doc = word.App.ActiveDocument;
                 StepText(doc, 1, "Drain the fluid.\rAs in ");
-                int marked = Para(doc, "S1000D Step1").Range.Start + 3;
-                doc.Range(marked, marked).Select();
+                Caret(doc, Para(doc, "S1000D Step1").Range.Start + 3);
                 DoubleClick(pane, "Step Ref. Marker");
                 Word.Paragraph second = Para(doc, "S1000D Step1", 2);
-                doc.Range(second.Range.End - 1, second.Range.End - 1).Select();
+                Caret(doc, second.Range.End - 1);
                 Ui.WhenForm("InternalParaRefs", f =>
                 {
                     ListBox markers = Ui.Find<ListBox>(f, "listBoxRefMarkers");
@@ -351,16 +309,13 @@ namespace Tests
         public void N12_RefMarkerGoesAtTheLineStartNumberedInTurn()
         {
             TestHome.Fresh();
-            Ui.Run(() =>
+            Procedural((word, pane, doc) =>
             {
-                WordHost word = Begin();
-                NewDMTaskPane pane = NewDM(word, "CheckBoxProcedural", "Hydraulic pump", "Removal");
-                Word.Document doc = word.App.ActiveDocument;
                 StepText(doc, 1, "Drain the fluid.\rRemove the pump.");
                 foreach (int n in new[] { 1, 2 })
                 {
                     Word.Paragraph step = Para(doc, "S1000D Step1", n);
-                    doc.Range(step.Range.Start + 4, step.Range.Start + 4).Select();
+                    Caret(doc, step.Range.Start + 4);
                     DoubleClick(pane, "Step Ref. Marker");
                 }
 
@@ -379,22 +334,19 @@ namespace Tests
             string path = null;
             XDocument dm = null;
             List<string> said = new List<string>();
-            Ui.Run(() =>
+            Procedural((word, pane, doc) =>
             {
-                WordHost word = Begin();
-                NewDMTaskPane pane = NewDM(word, "CheckBoxProcedural", "Hydraulic pump", "Removal");
-                Word.Document doc = word.App.ActiveDocument;
                 path = doc.FullName;
                 CellText(doc, doc.Tables[1].Cell(2, 1), "Hydraulic system depressurized");
-                foreach (int c in new[] { 1, 2, 3, 4 }) CellText(doc, doc.Tables[3].Cell(2, c), new[] { "Torque wrench", "K0378", "TW-100", "1" }[c - 1]);
+                ToolRow(doc);
                 StepText(doc, 1, "Loosen the bolts with .\rRemove the pump, see \rPICTURE\rHydraulic pump\rDiscard the seal.");
                 SetStyle(Para(doc, "S1000D Step1", 4), "S1000D Figure Title");
                 int at = Para(doc, "S1000D Step1", 2).Range.End - 1;
-                doc.Range(at, at).Select();
+                Caret(doc, at);
                 Ui.WhenForm("FigureRefForm", f => { Ui.Find<Control>(f, "TextBoxFigNo").Text = "1"; Ui.Press(f, "ButtonOK"); });
                 DoubleClick(pane, "Figure Ref");
                 at = Para(doc, "S1000D Step1").Range.End - 2;
-                doc.Range(at, at).Select();
+                Caret(doc, at);
                 Ui.WhenForm("ResourcePicker", f => { Ui.Find<DataGridView>(f, "dataGridViewResourcesSE").Rows[0].Selected = true; Ui.Press(f, "buttonSelect"); });
                 DoubleClick(pane, "Resources Ref");
                 doc.Save();
@@ -409,7 +361,7 @@ namespace Tests
             Assert.StartsWith("Word Document Validation Successful!", said.Single());
             Assert.False(File.Exists(path + "_tmp"));
             string output = Path.Combine(TestHome.Solrazo, "Output");
-            dm = XDocument.Load(Path.Combine(output, Dmc + "_001-00_EN-US.xml"));
+            dm = Built();
             XElement code = dm.Descendants("dmCode").First();
             Assert.Equal("ABC", (string)code.Attribute("modelIdentCode"));
             Assert.Equal("040", (string)code.Attribute("infoCode"));
@@ -441,37 +393,32 @@ namespace Tests
         {
             TestHome.Fresh();
             string path = null;
-            Ui.Run(() =>
+            InNewDM("CheckBoxDescriptive", "Description", (word, pane, doc) =>
             {
-                WordHost word = Begin();
-                NewDMTaskPane pane = NewDM(word, "CheckBoxDescriptive", "Hydraulic pump", "Description");
-                Word.Document doc = word.App.ActiveDocument;
                 path = doc.FullName;
                 int title = Para(doc, "S1000D Para0 Title").Range.Start;
                 doc.Range(title, title).Text = "Pump";
-                doc.Range(title + 2, title + 2).Select();
+                Caret(doc, title + 2);
                 DoubleClick(pane, "Para Ref. Marker");
                 int at = Para(doc, "S1000D ParaText").Range.Start;
                 Word.Range text = doc.Range(at, at);
                 text.Text = "The pump supplies pressure. Removal is in ";
-                doc.Range(text.End, text.End).Select();
+                Caret(doc, text.End);
                 Ui.WhenForm("RefDMForm", f =>
                 {
-                    Fill(f, null, null, new[] { "XYZ", "B", "32", "4", "1", "10", "00", "B", "520", "B", "C" });
+                    Fill(f, null, null, OtherCodes);
                     Ui.Press(f, "ButtonOK");
                 });
                 DoubleClick(pane, "DM Ref");
                 at = Para(doc, "S1000D ParaText").Range.End - 1;
                 doc.Range(at, at).Text = ". See ";
-                doc.Range(at + 6, at + 6).Select();
+                Caret(doc, at + 6);
                 Ui.WhenForm("InternalParaRefs", f => { Ui.Find<ListBox>(f, "listBoxRefMarkers").SelectedIndex = 0; Ui.Press(f, "ButtonOK"); });
                 DoubleClick(pane, "Para Ref");
-                Ui.WhenMessageBox(m => Assert.StartsWith("Word Document Validation Successful!", m));
-                Ui.Press(pane, "buttonGo");
-                Assert.Equal(path, word.App.ActiveDocument.FullName);
+                Generate(word, pane, path);
             });
             Assert.False(File.Exists(path + "_tmp"));
-            XDocument dm = XDocument.Load(Path.Combine(TestHome.Solrazo, "Output", Dmc + "_001-00_EN-US.xml"));
+            XDocument dm = Built();
             Assert.Equal("Description", (string)dm.Descendants("infoName").Single());
             XElement para = dm.Descendants("description").Single().Element("levelledPara");
             Assert.Equal("par-0001", (string)para.Attribute("id"));
@@ -479,8 +426,8 @@ namespace Tests
             Assert.Equal("par-0001", (string)para.Element("para").Descendants("internalRef").Single().Attribute("internalRefId"));
             Assert.StartsWith("The pump supplies pressure. Removal is in", (string)para.Element("para"));
             XElement refCode = para.Element("para").Descendants("dmRef").Single().Descendants("dmCode").Single();
-            Assert.Equal(new[] { "XYZ", "B", "32", "4", "1", "10", "00", "B", "520", "B", "C" }, refCode.Attributes().Select(a => a.Value).ToArray());
-            Assert.Equal("Pass", (string)XDocument.Load(GlobalVars.pathToValidationFile).Root.Element("dm").Element("passFail"));
+            Assert.Equal(OtherCodes, refCode.Attributes().Select(a => a.Value).ToArray());
+            AssertPassed();
         }
 
         [Fact]
@@ -488,11 +435,8 @@ namespace Tests
         {
             TestHome.Fresh();
             string path = null;
-            Ui.Run(() =>
+            InNewDM("CheckBoxIPD", "Illustrated parts data", (word, pane, doc) =>
             {
-                WordHost word = Begin();
-                NewDM(word, "CheckBoxIPD", "Hydraulic pump", "Illustrated parts data");
-                Word.Document doc = word.App.ActiveDocument;
                 path = doc.FullName;
                 Word.Range graphic = Control(doc, "IPD Graphic").Range;
                 doc.Range(graphic.Start, graphic.Start).Text = "PICTURE";
@@ -504,14 +448,12 @@ namespace Tests
                 doc.Close();
                 AddPicture(path, "PICTURE");
 
-                NewDMTaskPane pane = Continue(word, path);
-                Ui.WhenMessageBox(m => Assert.StartsWith("Word Document Validation Successful!", m));
-                Ui.Press(pane, "buttonGo");
-                Assert.Equal(path, word.App.ActiveDocument.FullName);
+                pane = Continue(word, path);
+                Generate(word, pane, path);
             });
             Assert.False(File.Exists(path + "_tmp"));
             string output = Path.Combine(TestHome.Solrazo, "Output");
-            XDocument dm = XDocument.Load(Path.Combine(output, Dmc + "_001-00_EN-US.xml"));
+            XDocument dm = Built();
             Assert.Equal("040", (string)dm.Descendants("dmCode").First().Attribute("infoCode"));
             XElement ipd = dm.Descendants("illustratedPartsCatalog").Single();
             XElement figure = ipd.Element("figure");
@@ -524,7 +466,7 @@ namespace Tests
             Assert.Equal("1", (string)csn.Attribute("indenture"));
             Assert.Equal("P-100", (string)csn.Descendants("partRef").Single().Attribute("partNumberValue"));
             Assert.Equal("Pump assembly", (string)csn.Descendants("descrForPart").Single());
-            Assert.Equal("Pass", (string)XDocument.Load(GlobalVars.pathToValidationFile).Root.Element("dm").Element("passFail"));
+            AssertPassed();
         }
 
         [Fact]
@@ -533,11 +475,8 @@ namespace Tests
             TestHome.Fresh();
             List<string> said = new List<string>();
             string window = null;
-            Ui.Run(() =>
+            InNewDM("CheckBoxDescriptive", "Description", (word, pane, doc) =>
             {
-                WordHost word = Begin();
-                NewDMTaskPane pane = NewDM(word, "CheckBoxDescriptive", "Hydraulic pump", "Description");
-                Word.Document doc = word.App.ActiveDocument;
                 int at = Para(doc, "S1000D ParaText").Range.Start;
                 doc.Range(at, at).Text = "Remove the pump.";
                 SetStyle(Para(doc, "S1000D ParaText"), "S1000D Step1");
@@ -576,15 +515,6 @@ namespace Tests
             return word;
         }
 
-        static void ReadSettings()
-        {
-            Type settings = typeof(GlobalVars).Assembly.GetType("S1000Dconverter.ReadWriteSettings");
-            settings.GetMethod("readDefaultsFromSettingsFile").Invoke(Activator.CreateInstance(settings), new object[] { string.Empty });
-        }
-
-        static readonly string[] CodeBoxes = { "TextBoxMI", "TextBoxSD", "TextBoxSys", "TextBoxSubSys", "TextBoxSubSubSys",
-            "TextBoxUnit", "TextBoxDC", "TextBoxDCV", "TextBoxInfoCode", "TextBoxInfoCV", "TextBoxLoc" };
-
         static void Fill(Form form, string tech, string info, string[] codes)
         {
             if (tech != null) Ui.Find<Control>(form, "textBoxTechName").Text = tech;
@@ -595,21 +525,42 @@ namespace Tests
         /// <summary>NewDMform filled and OK pressed; the pane it adds, docked in a host window.</summary>
         static NewDMTaskPane NewDM(WordHost word, string typeBox, string tech, string info)
         {
-            NewDMform form = new NewDMform();
-            form.Show();
+            NewDMform form = ShowForm();
             Fill(form, tech, info, Codes);
             Ui.Find<CheckBox>(form, typeBox).Checked = true;
             Ui.Press(form, "ButtonOK");
             return Dock(word);
         }
 
+        /// <summary>Inside Ui.Run: Begin, then NewDM of that type for "Hydraulic pump"; body gets its
+        /// pane and the document made.</summary>
+        static void InNewDM(string typeBox, string info, Action<WordHost, NewDMTaskPane, Word.Document> body)
+        {
+            Ui.Run(() =>
+            {
+                WordHost word = Begin();
+                NewDMTaskPane pane = NewDM(word, typeBox, "Hydraulic pump", info);
+                body(word, pane, word.App.ActiveDocument);
+            });
+        }
+
+        /// <summary>InNewDM of the procedural "Hydraulic pump - Removal".</summary>
+        static void Procedural(Action<WordHost, NewDMTaskPane, Word.Document> body)
+        {
+            InNewDM("CheckBoxProcedural", "Removal", body);
+        }
+
+        static NewDMform ShowForm()
+        {
+            NewDMform form = new NewDMform();
+            form.Show();
+            return form;
+        }
+
         static NewDMTaskPane Dock(WordHost word)
         {
             NewDMTaskPane pane = (NewDMTaskPane)word.Panes[word.Panes.Count - 1].Control;
-            Form host = new Form { Width = 300, Height = 900, Text = "S1000D" };
-            pane.Dock = DockStyle.Fill;
-            host.Controls.Add(pane);
-            host.Show();
+            ShowDocked(pane, 300, 900, "S1000D");
             return pane;
         }
 
@@ -634,14 +585,6 @@ namespace Tests
             c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
         }
 
-        /// <summary>Sets one value of the default project in the settings file (read by Begin).</summary>
-        static void Setting(string name, string value)
-        {
-            XDocument settings = XDocument.Load(GlobalVars.pathToTemplates);
-            settings.Descendants("template").First().Element(name).Value = value;
-            settings.Save(GlobalVars.pathToTemplates);
-        }
-
         static string WriteXml(string name, XElement root)
         {
             string path = Path.Combine(TestHome.Home, name);
@@ -659,7 +602,7 @@ namespace Tests
                 new XElement("techname", tech), new XElement("infoname", info), new XElement("status", "New"), new XElement("dmAllocated", ""));
             return WriteXml("dmrl.xml", new XElement("dmrl",
                 record(Codes, "Hydraulic pump", "Removal"),
-                record(new[] { "XYZ", "B", "32", "4", "1", "10", "00", "B", "520", "B", "C" }, "Main gear", "Install")));
+                record(OtherCodes, "Main gear", "Install")));
         }
 
         static void PickSecondRecord(Form picker)
@@ -700,6 +643,45 @@ namespace Tests
             return doc.Paragraphs.Where(p => StyleOf(p) == style).ElementAt(nth - 1);
         }
 
+        /// <summary>Types text into the first step, double-clicks the pane's item with the caret after
+        /// it; returns the content control with that title.</summary>
+        static Word.ContentControl StepRef(NewDMTaskPane pane, Word.Document doc, string text, string item, string title)
+        {
+            Caret(doc, StepText(doc, 1, text));
+            DoubleClick(pane, item);
+            return Control(doc, title);
+        }
+
+        static void Caret(Word.Document doc, int at)
+        {
+            doc.Range(at, at).Select();
+        }
+
+        /// <summary>The tool row of table 3 filled (no unit chosen).</summary>
+        static void ToolRow(Word.Document doc)
+        {
+            foreach (int c in new[] { 1, 2, 3, 4 }) CellText(doc, doc.Tables[3].Cell(2, c), new[] { "Torque wrench", "K0378", "TW-100", "1" }[c - 1]);
+        }
+
+        /// <summary>"Generate S1000D" pressed: validation succeeds and the author is back on the document.</summary>
+        static void Generate(WordHost word, NewDMTaskPane pane, string path)
+        {
+            Ui.WhenMessageBox(m => Assert.StartsWith("Word Document Validation Successful!", m));
+            Ui.Press(pane, "buttonGo");
+            Assert.Equal(path, word.App.ActiveDocument.FullName);
+        }
+
+        /// <summary>The data module built from the test's DMC.</summary>
+        static XDocument Built()
+        {
+            return XDocument.Load(Path.Combine(TestHome.Solrazo, "Output", Dmc + "_001-00_EN-US.xml"));
+        }
+
+        static void AssertPassed()
+        {
+            Assert.Equal("Pass", (string)XDocument.Load(GlobalVars.pathToValidationFile).Root.Element("dm").Element("passFail"));
+        }
+
         static string StyleOf(Word.Paragraph p)
         {
             object st = p.get_Style();
@@ -721,28 +703,22 @@ namespace Tests
         {
             TestHome.Fresh();
             Setting("defaultSchema", schema);
-            Ui.Run(() =>
+            Procedural((word, pane, doc) =>
             {
-                WordHost word = Begin();
-                NewDMTaskPane pane = NewDM(word, "CheckBoxProcedural", "Hydraulic pump", "Removal");
-                Word.Document doc = word.App.ActiveDocument;
                 string path = doc.FullName;
-                foreach (int c in new[] { 1, 2, 3, 4 }) CellText(doc, doc.Tables[3].Cell(2, c), new[] { "Torque wrench", "K0378", "TW-100", "1" }[c - 1]);
+                ToolRow(doc);
                 StepText(doc, 1, "Release the system pressure.");
-                Ui.WhenMessageBox(m => Assert.StartsWith("Word Document Validation Successful!", m));
-                Ui.Press(pane, "buttonGo");
-                Assert.Equal(path, word.App.ActiveDocument.FullName);
+                Generate(word, pane, path);
             });
-            Assert.Equal("Pass", (string)XDocument.Load(GlobalVars.pathToValidationFile).Root.Element("dm").Element("passFail"));
-            return XDocument.Load(Path.Combine(TestHome.Solrazo, "Output", Dmc + "_001-00_EN-US.xml"));
+            AssertPassed();
+            return Built();
         }
 
         /// <summary>The saved document opened again and "Continue Saved Document" pressed.</summary>
         static NewDMTaskPane Continue(WordHost word, string path)
         {
             word.App.Documents.Open(path);
-            NewDMform form = new NewDMform();
-            form.Show();
+            NewDMform form = ShowForm();
             Ui.Press(form, "ButtonContinueWithOpenDocument");
             return Dock(word);
         }

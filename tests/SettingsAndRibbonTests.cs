@@ -25,12 +25,12 @@ namespace Tests
                 "TextBoxSecurity", "TextBoxDMIssue", "TextBoxInWorkNumber", "TextBoxSequenceNumber", "TextBoxFigures", "BrexTextBoxMI" };
             string[] shown = null;
             bool containerDmc = false;
-            Ui.Run(() => Settings(f =>
+            Settings(f =>
             {
                 shown = names.Select(n => Ui.Find<Control>(f, n).Text).ToArray();
                 containerDmc = Ui.Find<CheckBox>(f, "CheckBoxForceContainerDMC").Checked;
                 Ui.Press(f, "ButtonCancel");
-            }));
+            });
             Assert.Equal(new[] { "Default Project", "S1000D 4.2 XML", "A1234", "B5678", "en", "US", "01", "001", "00", "00001", "fig-", "S1000D" }, shown);
             Assert.True(containerDmc);
         }
@@ -41,13 +41,13 @@ namespace Tests
             TestHome.Fresh();
             AddProject("Second Project", "S1000D 2.3 XML", "C9999");
             string orig = null, schema = null;
-            Ui.Run(() => Settings(f =>
+            Settings(f =>
             {
                 ChooseProject(f, "Second Project");
                 orig = Ui.Find<TextBox>(f, "TextBoxOrig").Text;
                 schema = Ui.Find<ComboBox>(f, "comboBoxSchema").Text;
                 Ui.Press(f, "ButtonCancel");
-            }));
+            });
             Assert.Equal("C9999", orig);
             Assert.Equal("S1000D 2.3 XML", schema);
             Assert.Equal("Second Project", GlobalVars.projectName);
@@ -59,13 +59,13 @@ namespace Tests
             TestHome.Fresh();
             AddProject("Old Project", "S1000D 4.1 XML", "D1111");
             bool after41 = false;
-            Ui.Run(() => Settings(f =>
+            Settings(f =>
             {
                 ChooseProject(f, "Old Project");
                 after41 = GlobalVars.is41;
                 ChooseProject(f, "Default Project");
                 Ui.Press(f, "ButtonCancel");
-            }));
+            });
             Assert.True(after41);
             Assert.False(GlobalVars.is41);
         }
@@ -75,7 +75,7 @@ namespace Tests
         {
             TestHome.Fresh();
             List<string> listed = null;
-            Ui.Run(() => Settings(f =>
+            Settings(f =>
             {
                 Ui.WhenForm("FormProjectRename", r =>
                 {
@@ -85,7 +85,7 @@ namespace Tests
                 Ui.Press(f, "ButtonNewProject");
                 listed = Ui.Find<ComboBox>(f, "comboBoxProject").Items.Cast<object>().Select(o => o.ToString()).ToList();
                 Ui.Press(f, "ButtonCancel");
-            }));
+            });
             Assert.Equal(new[] { "Renamed Project" }, XElement.Load(SettingsFile).Descendants("projectName").Select(e => e.Value));
             Assert.Equal(new[] { "Renamed Project" }, listed);
         }
@@ -107,19 +107,19 @@ namespace Tests
             string folder = Path.Combine(TestHome.Home, "picked");
             Directory.CreateDirectory(folder);
             var got = new List<string[]>();
-            Ui.Run(() => Settings(f =>
+            Settings(f =>
             {
                 foreach (var c in choose)
                 {
                     string file = Path.Combine(folder, c.Button + ".xml");
                     File.WriteAllText(file, "<x/>");
                     Ui.Find<TabControl>(f, "tabControl1").SelectedIndex = c.Tab;
-                    WhenFileDialog(file);
+                    TestHome.WhenFileDialog(file);
                     Ui.Press(f, c.Button);
                     got.Add(new[] { file, Ui.Find<TextBox>(f, c.Box).Text, c.Global() });
                 }
                 Ui.Press(f, "ButtonCancel");
-            }));
+            });
             Assert.Equal(choose.Length, got.Count);
             foreach (string[] g in got) Assert.Equal(new[] { g[0], g[0] }, new[] { g[1], g[2] });
         }
@@ -144,7 +144,7 @@ namespace Tests
                 { "BrexTextBoxLoc", "itemloc" }, { "textBoxToolsCIRfile", "toolCir" }, { "textBoxSparesCIRfile", "spareCir" },
                 { "textBoxSuppliesCIRfile", "supplyCir" }, { "textBoxWarningsCIRfile", "warningCir" }, { "textBoxCautionsCIRfile", "cautionCir" },
             };
-            Ui.Run(() => Settings(f =>
+            Settings(f =>
             {
                 foreach (string box in fields.Keys) Ui.Find<TextBox>(f, box).Text = "v-" + fields[box];
                 Ui.Find<TextBox>(f, "TextBoxSequenceNumber").Text = "00042";
@@ -152,7 +152,7 @@ namespace Tests
                 Ui.Find<CheckBox>(f, "CheckBoxForceContainerDMC").Checked = false;
                 Ui.Press(f, "ButtonOK");
                 Assert.False(f.Visible);
-            }));
+            });
             XElement project = XElement.Load(SettingsFile).Descendants("template").Single();
             foreach (string element in fields.Values) Assert.Equal("v-" + element, project.Descendants(element).Single().Value);
             Assert.Equal("00042", project.Element("icnnextavailablenumber").Value);
@@ -178,7 +178,7 @@ namespace Tests
             string before = File.ReadAllText(SettingsFile);
             string message = null;
             bool stayedOpen = false;
-            Ui.Run(() => Settings(f =>
+            Settings(f =>
             {
                 Ui.Find<TextBox>(f, "TextBoxOrig").Text = "Z0000";
                 Ui.Find<TextBox>(f, "TextBoxSecurity").Text = "";
@@ -186,7 +186,7 @@ namespace Tests
                 Ui.Press(f, "ButtonOK");
                 stayedOpen = f.Visible;
                 Ui.Press(f, "ButtonCancel");
-            }));
+            });
             Assert.Equal("Please enter values in all fields.", message);
             Assert.True(stayedOpen);
             Assert.Equal(before, File.ReadAllText(SettingsFile));
@@ -199,7 +199,7 @@ namespace Tests
             ClearOpenLog();
             var messages = new List<string>();
             string missing = Path.Combine(TestHome.Home, "no-credits.txt");
-            Ui.Run(() => Settings(f =>
+            Settings(f =>
             {
                 Ui.WhenMessageBox(messages.Add);
                 Ui.Press(f, "buttonRegisterCreditFile");
@@ -208,7 +208,7 @@ namespace Tests
                 Ui.Press(f, "buttonRegisterCreditFile");
                 Ui.Press(f, "ButtonPurchaseCredits");
                 Ui.Press(f, "ButtonCancel");
-            }));
+            });
             Assert.Equal("Please enter a file path to the credit file, then register the file.", messages[0]);
             Assert.StartsWith("Credit file not found at the path given.", messages[1]);
             Assert.Equal("Could not register credit file.", messages.Last());
@@ -223,15 +223,15 @@ namespace Tests
             XElement settings = XElement.Load(SettingsFile);
             settings.Descendants("forceContainerDMC").Single().Value = "no";
             settings.Save(SettingsFile);
-            Ui.Run(() => Settings(f =>
+            Settings(f =>
             {
                 Ui.Find<CheckBox>(f, "CheckBoxForceContainerDMC").Checked = true;
                 Ui.Press(f, "ButtonOK");
-            }));
+            });
             // Restart: GlobalVars starts over; the ribbon rereads the settings file on its next click.
             typeof(GlobalVars).TypeInitializer.Invoke(null, null);
             Assert.False(GlobalVars.UseDMCforContentControl);
-            Ui.Run(() => Settings(f => Ui.Press(f, "ButtonCancel")));
+            Settings(f => Ui.Press(f, "ButtonCancel"));
             Assert.True(GlobalVars.UseDMCforContentControl);
         }
 
@@ -239,14 +239,7 @@ namespace Tests
         public void OpenDmrlInExcelWithoutADmrlPathAsksForOne()
         {
             TestHome.Fresh();
-            string message = null;
-            Ui.Run(() =>
-            {
-                WordHost word = WordHost.Start();
-                Ui.WhenMessageBox(m => message = m);
-                word.Button("Open DMRL in Excel").PerformClick();
-            });
-            Assert.Equal("Please enter a DMRL path in the Settings dialog first.", message);
+            Assert.Equal("Please enter a DMRL path in the Settings dialog first.", MessageOf("Open DMRL in Excel"));
         }
 
         [Fact]
@@ -271,14 +264,8 @@ namespace Tests
         public void ConnectShowsItsMessage()
         {
             TestHome.Fresh();
-            string message = null;
-            Ui.Run(() =>
-            {
-                WordHost word = WordHost.Start();
-                Ui.WhenMessageBox(m => message = m);
-                word.Button("Connect to Solrazo S1000D Suite").PerformClick();
-            });
-            Assert.Equal("To enable the integration to the Solrazo S1000D Suite CSDB, please contact us.\r\n info@vendor.example", message);
+            Assert.Equal("To enable the integration to the Solrazo S1000D Suite CSDB, please contact us.\r\n info@vendor.example",
+                MessageOf("Connect to Solrazo S1000D Suite"));
         }
 
         [Fact]
@@ -297,18 +284,34 @@ namespace Tests
             Assert.Contains("https://support.example/servicedesk/customer/portal/2/group/7/create/264", opened);
         }
 
-        /// <summary>Opens the Settings dialog from the ribbon (inside Ui.Run); act must close it. act runs
+        /// <summary>Opens the Settings dialog from the ribbon (in Ui.Run); act must close it. act runs
         /// from the dialog's own message loop (not inside Ui's timer tick, which Mono does not re-enter),
         /// so the message boxes and dialogs it opens are answered too.</summary>
         static void Settings(Action<Form> act)
         {
-            WordHost word = WordHost.Start();
-            Ui.WhenForm("SettingsForm", f => f.BeginInvoke(new MethodInvoker(() =>
+            Ui.Run(() =>
             {
-                try { act(f); }
-                catch { f.Close(); throw; }
-            })));
-            word.Button("Settings and Config.").PerformClick();
+                WordHost word = WordHost.Start();
+                Ui.WhenForm("SettingsForm", f => f.BeginInvoke(new MethodInvoker(() =>
+                {
+                    try { act(f); }
+                    catch { f.Close(); throw; }
+                })));
+                word.Button("Settings and Config.").PerformClick();
+            });
+        }
+
+        /// <summary>The message the ribbon button shows, with Word started.</summary>
+        static string MessageOf(string button)
+        {
+            string message = null;
+            Ui.Run(() =>
+            {
+                WordHost word = WordHost.Start();
+                Ui.WhenMessageBox(m => message = m);
+                word.Button(button).PerformClick();
+            });
+            return message;
         }
 
         /// <summary>Picks the project in the combo as the user does: select it, close the drop-down.</summary>
@@ -330,19 +333,6 @@ namespace Tests
             copy.Element("orig").Value = orig;
             settings.Element("projecttemplates").Add(copy);
             settings.Save(SettingsFile);
-        }
-
-        /// <summary>Mono's OpenFileDialog is a form of its own (CommonDialog+DialogForm): type the
-        /// path into its file name box and press its Open button.</summary>
-        static void WhenFileDialog(string path)
-        {
-            Ui.When("a file dialog", f => f.GetType().Name == "DialogForm", f =>
-            {
-                object dialog = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-                Func<string, object> field = n => typeof(FileDialog).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
-                ((ComboBox)field("fileNameComboBox")).Text = path;
-                ((Button)field("openSaveButton")).PerformClick();
-            });
         }
 
         static string OpenLog { get { return Environment.GetEnvironmentVariable("XDG_OPEN_LOG"); } }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using DocumentFormat.OpenXml.Packaging;
@@ -78,12 +77,7 @@ namespace Tests
             Ui.Run(() =>
             {
                 StyleMappingPane pane = OpenMapper(WordHost.Start());
-                Ui.When("the folder dialog", f => f.GetType().Name == "DialogForm", f =>
-                {
-                    FileDialog dialog = (FileDialog)Field(f, "owner");
-                    ((ComboBox)Field(dialog, "fileNameComboBox")).Text = Path.Combine(folder, "Folder Selection.");
-                    ((Button)Field(dialog, "openSaveButton")).PerformClick();
-                });
+                TestHome.WhenFileDialog(Path.Combine(folder, "Folder Selection."));
                 Ui.Press(pane, "buttonBrowse");
                 Assert.Equal(folder, Ui.Find<TextBox>(pane, "textBoxFolderPath").Text);
 
@@ -114,21 +108,13 @@ namespace Tests
         {
             GlobalVars.mode = "legacy";
             LegacyTaskPane legacy = new LegacyTaskPane();
-            Dock(legacy);
+            TestHome.ShowDocked(legacy, 400, 700);
             Ui.Press(legacy, "buttonStyleMapping");
             var pane = word.Panes[word.Panes.Count - 1];
             Assert.Equal("Style Mapper", pane.Title);
             Assert.True(pane.Visible);
-            Dock(pane.Control);
+            TestHome.ShowDocked(pane.Control, 400, 700);
             return (StyleMappingPane)pane.Control;
-        }
-
-        static void Dock(UserControl c)
-        {
-            Form f = new Form { Width = 400, Height = 700 };
-            c.Dock = DockStyle.Fill;
-            f.Controls.Add(c);
-            f.Show();
         }
 
         static void SavePair(StyleMappingPane pane, string old, string neu)
@@ -149,16 +135,6 @@ namespace Tests
         {
             return XDocument.Load(GlobalVars.pathToStyleMapper).Descendants("style")
                 .Where(s => s.Element("old").Value == old).Select(s => s.Element("new").Value).Single();
-        }
-
-        static object Field(object o, string name)
-        {
-            for (System.Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return f.GetValue(o);
-            }
-            throw new System.MissingFieldException(o.GetType().Name, name);
         }
 
         static void StringAssert(string text, params string[] parts)

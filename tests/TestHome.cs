@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
 using Microsoft.Office.Tools;
 using Microsoft.Office.Tools.Ribbon;
 using S1000Dconverter;
@@ -33,6 +36,48 @@ namespace Tests
             // GlobalVars is static: run its initialisers again so no test sees another's values.
             typeof(GlobalVars).TypeInitializer.Invoke(null, null);
             GlobalVars.valWindow = null;   // no initialiser, and CloseAll has disposed it
+        }
+
+        /// <summary>The settings file reread, as the ribbon does before its licence checks
+        /// (ReadWriteSettings is internal, hence reflection).</summary>
+        public static void ReadSettings()
+        {
+            Type settings = typeof(GlobalVars).Assembly.GetType("S1000Dconverter.ReadWriteSettings");
+            settings.GetMethod("readDefaultsFromSettingsFile").Invoke(Activator.CreateInstance(settings), new object[] { string.Empty });
+        }
+
+        /// <summary>Sets one value of the default project in the settings file.</summary>
+        public static void Setting(string name, string value)
+        {
+            XDocument settings = XDocument.Load(GlobalVars.pathToTemplates);
+            settings.Descendants("template").First().Element(name).Value = value;
+            settings.Save(GlobalVars.pathToTemplates);
+        }
+
+        /// <summary>The data module code boxes of NewDMform and RefDMForm, in code order.</summary>
+        public static readonly string[] CodeBoxes = { "TextBoxMI", "TextBoxSD", "TextBoxSys", "TextBoxSubSys", "TextBoxSubSubSys",
+            "TextBoxUnit", "TextBoxDC", "TextBoxDCV", "TextBoxInfoCode", "TextBoxInfoCV", "TextBoxLoc" };
+
+        /// <summary>The pane docked in a shown form of that size, as the host docks panes.</summary>
+        public static void ShowDocked(UserControl pane, int width, int height, string title = "")
+        {
+            Form host = new Form { Width = width, Height = height, Text = title };
+            pane.Dock = DockStyle.Fill;
+            host.Controls.Add(pane);
+            host.Show();
+        }
+
+        /// <summary>Mono's OpenFileDialog is a form of its own (CommonDialog+DialogForm): type the
+        /// path into its file name box and press its Open button.</summary>
+        public static void WhenFileDialog(string path)
+        {
+            Ui.When("a file dialog", f => f.GetType().Name == "DialogForm", f =>
+            {
+                object dialog = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                Func<string, object> field = n => typeof(FileDialog).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                ((ComboBox)field("fileNameComboBox")).Text = path;
+                ((Button)field("openSaveButton")).PerformClick();
+            });
         }
 
         static string RepoRoot()
