@@ -835,11 +835,7 @@ namespace S1000Dconverter
         {
             // "DMC-" followed by the 11 code fields, as ContentControlConvertToXML splits it.
             string[] f = dmc.Split('-');
-            return new XElement("refdm", new XElement("avee",
-                new XElement("modelic", f[1]), new XElement("sdc", f[2]), new XElement("chapnum", f[3]),
-                new XElement("section", f[4]), new XElement("subsect", f[5]), new XElement("subject", f[6]),
-                new XElement("discode", f[7]), new XElement("discodev", f[8]), new XElement("incode", f[9]),
-                new XElement("incodev", f[10]), new XElement("itemloc", f[11])));
+            return new XElement("refdm", new XElement("avee", aveeNames.Select((name, i) => new XElement(name, f[i + 1])).ToList()));
         }
 
         /// <summary>
@@ -1048,11 +1044,10 @@ namespace S1000Dconverter
         {
             XElement idstatus = Child(doc.Root, "idstatus");
             XElement avee = Child(idstatus, "dmaddres/dmc/avee");
-            string[] code = { dm.modelic, dm.SDC, dm.system, dm.subSystem, dm.subSubSystem, dm.unit, dm.disassemblyCode, dm.disassemblyCodeVariant, dm.infoCode, dm.infoCodeVariant, dm.itemLocationCode };
-            string[] names = { "modelic", "sdc", "chapnum", "section", "subsect", "subject", "discode", "discodev", "incode", "incodev", "itemloc" };
-            for (int i = 0; i < names.Length; i++)
+            string[] code = Codes(dm);
+            for (int i = 0; i < aveeNames.Length; i++)
             {
-                Child(avee, names[i]).Value = (code[i] ?? "").Trim();
+                Child(avee, aveeNames[i]).Value = (code[i] ?? "").Trim();
             }
             Child(idstatus, "dmaddres/dmtitle/techname").Value = Clean(dm.techName);
             Child(idstatus, "dmaddres/dmtitle/infoname").Value = Clean(dm.infoName);
@@ -1070,28 +1065,30 @@ namespace S1000Dconverter
             XElement brex = idstatus.Descendants("brexref").Descendants("avee").FirstOrDefault();
             if (brex != null && GlobalVars.BREX != null)
             {
-                DataModule b = GlobalVars.BREX;
-                string[] brexCode = { b.modelic, b.SDC, b.system, b.subSystem, b.subSubSystem, b.unit, b.disassemblyCode, b.disassemblyCodeVariant, b.infoCode, b.infoCodeVariant, b.itemLocationCode };
-                for (int i = 0; i < names.Length; i++)
+                string[] brexCode = Codes(GlobalVars.BREX);
+                for (int i = 0; i < aveeNames.Length; i++)
                 {
-                    Child(brex, names[i]).Value = brexCode[i] ?? "";
+                    Child(brex, aveeNames[i]).Value = brexCode[i] ?? "";
                 }
             }
         }
 
+        // The 11 code fields of a DM in order, with their 2.3 avee element and 4.x dmCode attribute names.
+        private static readonly string[] aveeNames = { "modelic", "sdc", "chapnum", "section", "subsect", "subject", "discode", "discodev", "incode", "incodev", "itemloc" };
+        private static readonly string[] dmCodeAttributes = { "modelIdentCode", "systemDiffCode", "systemCode", "subSystemCode", "subSubSystemCode", "assyCode", "disassyCode", "disassyCodeVariant", "infoCode", "infoCodeVariant", "itemLocationCode" };
+
+        private static string[] Codes(DataModule m)
+        {
+            return new[] { m.modelic, m.SDC, m.system, m.subSystem, m.subSubSystem, m.unit, m.disassemblyCode, m.disassemblyCodeVariant, m.infoCode, m.infoCodeVariant, m.itemLocationCode };
+        }
+
         private static void SetDmCode42(XElement dmCode, DataModule code)
         {
-            dmCode.SetAttributeValue("modelIdentCode", (code.modelic ?? "").Trim());
-            dmCode.SetAttributeValue("systemDiffCode", (code.SDC ?? "").Trim());
-            dmCode.SetAttributeValue("systemCode", (code.system ?? "").Trim());
-            dmCode.SetAttributeValue("subSystemCode", (code.subSystem ?? "").Trim());
-            dmCode.SetAttributeValue("subSubSystemCode", (code.subSubSystem ?? "").Trim());
-            dmCode.SetAttributeValue("assyCode", (code.unit ?? "").Trim());
-            dmCode.SetAttributeValue("disassyCode", (code.disassemblyCode ?? "").Trim());
-            dmCode.SetAttributeValue("disassyCodeVariant", (code.disassemblyCodeVariant ?? "").Trim());
-            dmCode.SetAttributeValue("infoCode", (code.infoCode ?? "").Trim());
-            dmCode.SetAttributeValue("infoCodeVariant", (code.infoCodeVariant ?? "").Trim());
-            dmCode.SetAttributeValue("itemLocationCode", (code.itemLocationCode ?? "").Trim());
+            string[] codes = Codes(code);
+            for (int i = 0; i < dmCodeAttributes.Length; i++)
+            {
+                dmCode.SetAttributeValue(dmCodeAttributes[i], (codes[i] ?? "").Trim());
+            }
         }
 
         /// <summary>
