@@ -24,6 +24,7 @@ namespace Host
         readonly TabControl paneTabs = new TabControl { Dock = DockStyle.Right, Width = 300, Visible = false };
         int[] lineStarts = new int[0];   // document position where each shown paragraph starts
         string shown;
+        bool redrawing;                  // a redraw moves the text box's selection, never Word's
 
         [STAThread]
         static void Main(string[] args)
@@ -49,7 +50,7 @@ namespace Host
             foreach (RibbonBase ribbon in addIn.CreateRibbonObjects())
                 foreach (RibbonTab tab in ribbon.Tabs) Controls.Add(RibbonStrip(tab));
 
-            text.SelectionChanged += (s, e) => SelectInWord();
+            text.SelectionChanged += (s, e) => { if (!redrawing) SelectInWord(); };
             Timer refresh = new Timer { Interval = 1000 };
             refresh.Tick += (s, e) => ShowDocument();
             refresh.Start();
@@ -119,7 +120,9 @@ namespace Host
             if (sb.ToString() == shown) return;
             shown = sb.ToString();
             lineStarts = starts.ToArray();
+            redrawing = true;
             text.Text = shown;
+            redrawing = false;
         }
 
         // The text box's selection, mapped to document positions, becomes Word's Selection.

@@ -96,7 +96,7 @@ namespace Tests
         }
     }
 
-    /// <summary>Word's part, as the host plays it (notes/host-api.md): call Start inside Ui.Run.</summary>
+    /// <summary>Word's part, as the host plays it (example/Host.cs): call Start inside Ui.Run.</summary>
     public class WordHost
     {
         public Word.Application App;
