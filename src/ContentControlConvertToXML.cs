@@ -95,6 +95,7 @@ namespace S1000Dconverter
                                                                     new XElement("supportEquipDescrGroup"));
                                             break;
                                         case "S1000D 4.2 XML":
+                                        case "S1000D 5.0 XML":
                                             supeqli = new XElement("reqSupportEquips",
                                                                     new XElement("supportEquipDescrGroup"));
                                             break;
@@ -122,6 +123,7 @@ namespace S1000Dconverter
                                                                     new XElement("supplyDescrGroup"));
                                             break;
                                         case "S1000D 4.2 XML":
+                                        case "S1000D 5.0 XML":
                                             supplyli = new XElement("reqSupplies",
                                                                     new XElement("supplyDescrGroup"));
                                             break;
@@ -146,6 +148,7 @@ namespace S1000Dconverter
                                                                             new XElement("spareDescrGroup"));
                                             break;
                                         case "S1000D 4.2 XML":
+                                        case "S1000D 5.0 XML":
                                             sparesli = new XElement("reqSpares",
                                                                             new XElement("spareDescrGroup"));
                                             break;
@@ -170,6 +173,7 @@ namespace S1000Dconverter
                                                                     new XElement("safetyRqmts"));
                                             break;
                                         case "S1000D 4.2 XML":
+                                        case "S1000D 5.0 XML":
                                             safety = new XElement("reqSafety",
                                                                     new XElement("safetyRqmts"));
                                             break;
@@ -364,6 +368,7 @@ namespace S1000Dconverter
                         // For 4.2 the item lives inside supportEquipDescrGroup, which was created
                         // together with the reqSupportEquips container.
                         case "S1000D 4.2 XML":
+                        case "S1000D 5.0 XML":
                             supeqli.Element("supportEquipDescrGroup").Add(new XElement("supportEquipDescr",
                                                         new XAttribute("id", id),
                                                         new XElement("name", nomen),
@@ -399,6 +404,7 @@ namespace S1000Dconverter
                                                 new XElement("qty", qty)));
                             break;
                         case "S1000D 4.2 XML":
+                        case "S1000D 5.0 XML":
                             supeqli.Descendants("supportEquipDescr").LastOrDefault().AddAfterSelf(
                                                 new XElement("supportEquipDescr",
                                                 new XAttribute("id", id),
@@ -450,6 +456,7 @@ namespace S1000Dconverter
                                             new XElement("qty", qty)));
                             break;
                         case "S1000D 4.2 XML":
+                        case "S1000D 5.0 XML":
                             supplyli.Element("supplyDescrGroup").Add(new XElement("supplyDescr",
                                                             new XAttribute("id", id),
                                                             new XElement("name", nomen),
@@ -484,6 +491,7 @@ namespace S1000Dconverter
                                                 new XElement("qty", qty)));
                             break;
                         case "S1000D 4.2 XML":
+                        case "S1000D 5.0 XML":
                             supplyli.Descendants("supplyDescr").LastOrDefault().AddAfterSelf(
                                                 new XElement("supplyDescr",
                                                 new XAttribute("id", id),
@@ -533,6 +541,7 @@ namespace S1000Dconverter
                                             new XElement("qty", qty)));
                             break;
                         case "S1000D 4.2 XML":
+                        case "S1000D 5.0 XML":
                             sparesli.Element("spareDescrGroup").Add(new XElement("spareDescr",
                                                             new XAttribute("id", id),
                                                             new XElement("name", nomen),
@@ -567,6 +576,7 @@ namespace S1000Dconverter
                                                 new XElement("qty", qty)));
                             break;
                         case "S1000D 4.2 XML":
+                        case "S1000D 5.0 XML":
                             sparesli.Descendants("spareDescr").LastOrDefault().AddAfterSelf(
                                                 new XElement("spareDescr",
                                                 new XAttribute("id", id),
@@ -641,6 +651,7 @@ namespace S1000Dconverter
                                                                     new XElement("para", newPara)));
                                             break;
                                         case "S1000D 4.2 XML":
+                                        case "S1000D 5.0 XML":
                                             safety.Element("safetyRqmts").Add(new XElement("warning",
                                                                     new XElement("warningAndCautionPara", newPara)));
                                             break;
@@ -655,6 +666,7 @@ namespace S1000Dconverter
                                                                     new XElement("para", newPara)));
                                             break;
                                         case "S1000D 4.2 XML":
+                                        case "S1000D 5.0 XML":
                                             safety.Descendants("warning").LastOrDefault().Add(new XElement("warningAndCautionPara", newPara));
                                             break;
                                     }
@@ -677,6 +689,7 @@ namespace S1000Dconverter
                                                                     new XElement("para", paragraph.Range.Text)));
                                     break;
                                 case "S1000D 4.2 XML":
+                                case "S1000D 5.0 XML":
                                     safety.Element("safetyRqmts").Add(new XElement("warning",
                                                                     new XElement("warningAndCautionPara", paragraph.Range.Text)));
                                     break;
@@ -708,6 +721,7 @@ namespace S1000Dconverter
                                                                     new XElement("para", newPara)));
                                             break;
                                         case "S1000D 4.2 XML":
+                                        case "S1000D 5.0 XML":
                                             safety.Element("safetyRqmts").Add(new XElement("caution",
                                                                     new XElement("warningAndCautionPara", newPara)));
                                             break;
@@ -722,6 +736,7 @@ namespace S1000Dconverter
                                                                     new XElement("para", newPara)));
                                             break;
                                         case "S1000D 4.2 XML":
+                                        case "S1000D 5.0 XML":
                                             safety.Descendants("caution").LastOrDefault().Add(new XElement("warningAndCautionPara", newPara));
                                             break;
                                     }
@@ -741,6 +756,7 @@ namespace S1000Dconverter
                                                                     new XElement("para", paragraph.Range.Text)));
                                     break;
                                 case "S1000D 4.2 XML":
+                                case "S1000D 5.0 XML":
                                     safety.Element("safetyRqmts").Add(new XElement("caution",
                                                                     new XElement("warningAndCautionPara", paragraph.Range.Text)));
                                     break;
@@ -770,6 +786,7 @@ namespace S1000Dconverter
                                                                         new XElement("para", newPara)));
                                             break;
                                         case "S1000D 4.2 XML":
+                                        case "S1000D 5.0 XML":
                                             safety.Element("safetyRqmts").Add(new XElement("note",
                                                                         new XElement("warningAndCautionPara", newPara)));
                                             break;
@@ -784,6 +801,7 @@ namespace S1000Dconverter
                                                                     new XElement("para", newPara)));
                                             break;
                                         case "S1000D 4.2 XML":
+                                        case "S1000D 5.0 XML":
                                             safety.Descendants("note").LastOrDefault().Add(new XElement("warningAndCautionPara", newPara));
                                             break;
                                     }
@@ -805,6 +823,7 @@ namespace S1000Dconverter
                                 // For notes in 4.2, the single-line form uses notePara, while the
                                 // multi-line form above uses warningAndCautionPara.
                                 case "S1000D 4.2 XML":
+                                case "S1000D 5.0 XML":
                                     safety.Element("safetyRqmts").Add(new XElement("note",
                                                                     new XElement("notePara", paragraph.Range.Text)));
                                     break;

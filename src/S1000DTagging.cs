@@ -114,6 +114,13 @@ namespace S1000Dconverter
                             return;
                         }
                         XDocument doc42 = XDocument.Load(Path.Combine(GlobalVars.pathToOutputAfterXSLT, dm.fullDMC + "_tmp.xml"));
+                        if (GlobalVars.is41)
+                        {
+                            // As BuildIPDXML.LoadIPDtemplate: 4.1 is the 4.1 shell around the transformed content.
+                            XDocument shell41 = XDocument.Load(GlobalVars.pathToDMshells + (proced ? @"\proced41.xml" : @"\descript41.xml"));
+                            shell41.Root.Element("content").ReplaceWith(doc42.Root.Element("content"));
+                            doc42 = shell41;
+                        }
                         if (proced && !legacy)
                         {
                             Insert42Structures(doc42);

@@ -61,12 +61,13 @@ namespace Tests
         }
 
         [Fact]
-        public void Procedural_ReqCondAndCloseUpParagraphsBecomeThe42RequirementGroups()
+        public void Procedural_ReqCondAndCloseUpParagraphsBecomeThe4xRequirementGroupsIn41Too()
         {
-            XDocument[] dm = Build("S1000D 4.2 XML", 1, (pane, doc) => Container(pane, doc, "Aircraft", "Panel", "radioButtonProcedural", 0),
+            XDocument[] dm = Build("S1000D 4.1 XML", 1, (pane, doc) => Container(pane, doc, "Aircraft", "Panel", "radioButtonProcedural", 0),
                 "Req Conds <reqcond>: Aircraft on jacks.", "Req Conds <reqcond>: Power off.", "Step1: Remove the pump.",
                 "Close Up <closereq>: Panel closed.");
 
+            Assert.Contains("S1000D_4-1", (string)dm[0].Root.Attributes().First(a => a.Name.LocalName == "noNamespaceSchemaLocation"));
             XElement procedure = dm[0].Descendants("procedure").Single();
             Assert.Equal(new[] { "Aircraft on jacks.", "Power off." },
                 procedure.Element("preliminaryRqmts").Element("reqCondGroup").Elements("reqCondNoRef").Select(c => c.Element("reqCond").Value).ToArray());

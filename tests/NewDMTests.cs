@@ -171,21 +171,11 @@ namespace Tests
         public void N6_AddWarningAndCautionPutTheCirTextAtTheSelectionInTheirStyles()
         {
             TestHome.Fresh();
-            Setting("warningCir", WriteXml("warnings.xml", new XElement("dmodule", new XElement("warningSpec",
-                new XElement("warningIdent", new XAttribute("warningIdentNumber", "W01")),
-                new XElement("warningAndCautionPara", "Release the system pressure first.")))));
-            Setting("cautionCir", WriteXml("cautions.xml", new XElement("dmodule", new XElement("cautionSpec",
-                new XElement("cautionIdent", new XAttribute("cautionIdentNumber", "C01")),
-                new XElement("warningAndCautionPara", "Do not bend the pipes.")))));
+            WarningAndCautionCirs();
             Procedural((word, pane, doc) =>
             {
                 StepText(doc, 1, "\r");
-                foreach (string kind in new[] { "Warning", "Caution" })
-                {
-                    Caret(doc, Para(doc, "S1000D Step1").Range.Start);
-                    Ui.WhenForm("CIRpicker", f => InsertRows(f, 0));
-                    DoubleClick(pane, "Add " + kind);
-                }
+                AddWarningAndCaution(pane, doc, () => Para(doc, "S1000D Step1").Range.Start);
 
                 Word.Paragraph warning = Para(doc, "S1000D WARNING");
                 Assert.Equal("Release the system pressure first.\r", warning.Range.Text);
@@ -490,17 +480,27 @@ namespace Tests
         }
 
         [Fact]
-        public void N13_GenerateFollowsTheProjectSchemaFor23And50()
+        public void N13_GenerateFollowsTheProjectSchemaFor23And41And50()
         {
             XDocument dm23 = BuildProcedural("S1000D 2.3 XML");
             Assert.Equal("seq-0001", (string)dm23.Descendants("supequi").Single().Attribute("id"));
             Assert.Equal("Release the system pressure.", ((string)dm23.Descendants("mainfunc").Single().Element("step1")).Trim());
             Assert.Equal("Hydraulic pump", (string)dm23.Descendants("techname").Single());
 
-            XDocument dm50 = BuildProcedural("S1000D 5.0 XML");
-            Assert.Contains("S1000D_5-0", (string)dm50.Root.Attributes().First(a => a.Name.LocalName == "noNamespaceSchemaLocation"));
+            XDocument dm41 = BuildProcedural("S1000D 4.1 XML");
+            Assert.Contains("S1000D_4-1", SchemaLocation(dm41));
+            Assert.Equal("A1234", (string)dm41.Descendants("originator").Single().Attribute("enterpriseCode"));
+            Assert.Equal("Hydraulic pump", (string)dm41.Descendants("techName").Single());
+            Assert.Equal("Release the system pressure.", ((string)dm41.Descendants("proceduralStep").Single()).Trim());
+
+            XDocument dm50 = BuildProcedural("S1000D 5.0 XML", true);
+            Assert.Contains("S1000D_5-0", SchemaLocation(dm50));
             Assert.Equal("seq-0001", (string)dm50.Descendants("supportEquipDescr").Single().Attribute("id"));
             Assert.Equal("Release the system pressure.", ((string)dm50.Descendants("proceduralStep").Single()).Trim());
+            XElement safety = dm50.Descendants("reqSafety").Single().Element("safetyRqmts");
+            Assert.Equal(new[] { "Release the system pressure first.", "Do not bend the pipes." },
+                safety.Elements().Select(e => ((string)e.Element("warningAndCautionPara")).Trim()).ToArray());
+            Assert.Equal(new[] { "warning", "caution" }, safety.Elements().Select(e => e.Name.LocalName).ToArray());
         }
 
         // ------------------------------------------------------------------ helpers
@@ -583,6 +583,34 @@ namespace Tests
         static void Raise(Control c, string method, EventArgs e)
         {
             c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+        }
+
+        /// <summary>The warning and caution CIRs of the project, one entry each.</summary>
+        static void WarningAndCautionCirs()
+        {
+            Setting("warningCir", WriteXml("warnings.xml", new XElement("dmodule", new XElement("warningSpec",
+                new XElement("warningIdent", new XAttribute("warningIdentNumber", "W01")),
+                new XElement("warningAndCautionPara", "Release the system pressure first.")))));
+            Setting("cautionCir", WriteXml("cautions.xml", new XElement("dmodule", new XElement("cautionSpec",
+                new XElement("cautionIdent", new XAttribute("cautionIdentNumber", "C01")),
+                new XElement("warningAndCautionPara", "Do not bend the pipes.")))));
+        }
+
+        /// <summary>"Add Warning", then "Add Caution", each at the caret set at that position, with
+        /// the CIR's entry inserted.</summary>
+        static void AddWarningAndCaution(NewDMTaskPane pane, Word.Document doc, Func<int> at)
+        {
+            foreach (string kind in new[] { "Warning", "Caution" })
+            {
+                Caret(doc, at());
+                Ui.WhenForm("CIRpicker", f => InsertRows(f, 0));
+                DoubleClick(pane, "Add " + kind);
+            }
+        }
+
+        static string SchemaLocation(XDocument dm)
+        {
+            return (string)dm.Root.Attributes().First(a => a.Name.LocalName == "noNamespaceSchemaLocation");
         }
 
         static string WriteXml(string name, XElement root)
@@ -697,17 +725,25 @@ namespace Tests
             return at.End;
         }
 
-        /// <summary>A procedural DM with one tool (no unit chosen) and one step, built under that
-        /// project schema; checks the author is back on the document and the schema check passed.</summary>
-        static XDocument BuildProcedural(string schema)
+        /// <summary>A procedural DM with one tool (no unit chosen), one step and, with safety, a
+        /// warning and a caution in its Safety conditions, built under that project schema; checks
+        /// the author is back on the document and the schema check passed.</summary>
+        static XDocument BuildProcedural(string schema, bool safety = false)
         {
             TestHome.Fresh();
             Setting("defaultSchema", schema);
+            if (safety) WarningAndCautionCirs();
             Procedural((word, pane, doc) =>
             {
                 string path = doc.FullName;
                 ToolRow(doc);
                 StepText(doc, 1, "Release the system pressure.");
+                if (safety)
+                {
+                    Word.Range heading = Control(doc, "Safety").Range.Paragraphs[1].Range;
+                    doc.Range(heading.End - 1, heading.End - 1).Text = "\r\r";
+                    AddWarningAndCaution(pane, doc, () => doc.Paragraphs.First(p => p.Range.Text == "\r" && p.Range.InRange(Control(doc, "Safety").Range)).Range.Start);
+                }
                 Generate(word, pane, path);
             });
             AssertPassed();
