@@ -67,7 +67,7 @@ namespace Tests
                 "Req Conds <reqcond>: Aircraft on jacks.", "Req Conds <reqcond>: Power off.", "Step1: Remove the pump.",
                 "Close Up <closereq>: Panel closed.");
 
-            Assert.Contains("S1000D_4-1", (string)dm[0].Root.Attributes().First(a => a.Name.LocalName == "noNamespaceSchemaLocation"));
+            Assert.Contains("S1000D_4-1", SchemaLocation(dm[0]));
             XElement procedure = dm[0].Descendants("procedure").Single();
             Assert.Equal(new[] { "Aircraft on jacks.", "Power off." },
                 procedure.Element("preliminaryRqmts").Element("reqCondGroup").Elements("reqCondNoRef").Select(c => c.Element("reqCond").Value).ToArray());

@@ -608,11 +608,6 @@ namespace Tests
             }
         }
 
-        static string SchemaLocation(XDocument dm)
-        {
-            return (string)dm.Root.Attributes().First(a => a.Name.LocalName == "noNamespaceSchemaLocation");
-        }
-
         static string WriteXml(string name, XElement root)
         {
             string path = Path.Combine(TestHome.Home, name);

@@ -54,6 +54,12 @@ namespace Tests
             settings.Save(GlobalVars.pathToTemplates);
         }
 
+        /// <summary>A data module's xsi:noNamespaceSchemaLocation.</summary>
+        public static string SchemaLocation(XDocument dm)
+        {
+            return (string)dm.Root.Attributes().First(a => a.Name.LocalName == "noNamespaceSchemaLocation");
+        }
+
         /// <summary>The data module code boxes of NewDMform and RefDMForm, in code order.</summary>
         public static readonly string[] CodeBoxes = { "TextBoxMI", "TextBoxSD", "TextBoxSys", "TextBoxSubSys", "TextBoxSubSubSys",
             "TextBoxUnit", "TextBoxDC", "TextBoxDCV", "TextBoxInfoCode", "TextBoxInfoCV", "TextBoxLoc" };
