@@ -89,8 +89,10 @@ namespace S1000Dconverter
                 // The finished tree is handed over through GlobalVars. It stays null when no row
                 // had text.
                 GlobalVars.RequiredConditionsStructure = reqCondStructure;
-                // The reference is dropped here because GlobalVars now holds the tree.
+                // The reference is dropped here because GlobalVars now holds the tree, and the
+                // counter starts again so that the next table builds a new root.
                 reqCondStructure = null;  // Reset the variable to null for the next activity that might use this variable
+                reqConds = 0;
             }
             else
             {
@@ -241,6 +243,7 @@ namespace S1000Dconverter
                     // is null when no row had text.
                     GlobalVars.CloseUpConditionsStructure = closeUpStructure;
                     closeUpStructure = null;  // Reset the variable to null for the next activity that might use this variable
+                    closeUps = 0;
                 }
                 else
                 {

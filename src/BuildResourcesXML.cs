@@ -111,12 +111,13 @@ namespace S1000Dconverter
                     }
                 }
             }
-            // The built element is handed to the global and the field is cleared. The next call
-            // then creates a fresh root instead of appending to this one.
+            // The built element is handed to the global, the field is cleared and the counter
+            // starts again, so the next call creates a fresh root instead of appending to this one.
             if (reqPersonsli != null)
             {
                 GlobalVars.RequiredPersonsStructure = reqPersonsli;
                 reqPersonsli = null;
+                reqPersItems = 0;
             }
         }
 
@@ -373,9 +374,10 @@ namespace S1000Dconverter
         /// </ reqSupportEquips >
         public void BuildSupportEquipmentStructure(Microsoft.Office.Interop.Word.Table supEquipTable)
         {
-            // The root is cleared at the start, but supEquiItems is not, so ids continue numbering
-            // across calls on the same instance.
+            // The root and supEquiItems are cleared at the start, so each table starts a new list
+            // numbered from 1.
             supeqli = null;
+            supEquiItems = 0;
             int rowCount = 0;
             int colCount;
             foreach (Microsoft.Office.Interop.Word.Row row in supEquipTable.Rows)
@@ -630,9 +632,10 @@ namespace S1000Dconverter
         /// </ reqSupplies >
         public void BuildSupplyStructure(Microsoft.Office.Interop.Word.Table supplyTable)
         {
-            // Only the root is reset here. supplyItems keeps counting across calls on this
-            // instance.
+            // The root and supplyItems are reset here, so each table starts a new list numbered
+            // from 1.
             supplyli = null;
+            supplyItems = 0;
             int rowCount = 0;
             int colCount;
             foreach (Microsoft.Office.Interop.Word.Row row in supplyTable.Rows)
@@ -874,8 +877,9 @@ namespace S1000Dconverter
         /// </ repairParts >
         public void BuildSparesStructure(Microsoft.Office.Interop.Word.Table spareTable)
         {
-            // Only the root is reset. sparesItems carries on across calls on this instance.
+            // The root and sparesItems are reset, so each table starts a new list numbered from 1.
             sparesli = null;
+            sparesItems = 0;
             int rowCount = 0;
             int colCount;
             foreach (Microsoft.Office.Interop.Word.Row row in spareTable.Rows)
