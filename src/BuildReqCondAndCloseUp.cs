@@ -347,9 +347,10 @@ namespace S1000Dconverter
         // Method to check for and generate DM Ref when group conditions are defined
         private bool checkForRefDM(Microsoft.Office.Interop.Word.Range cell)
         {
-            // Only the first rich text control in the cell is checked. A RefDM title returns true,
-            // and any other title shows the warning and returns false. Controls of other types are
-            // passed over, and a cell with no rich text control gives false.
+            // Only the first rich text control in the cell is checked. A RefDM title returns true
+            // when its reference is built, and any other title shows the warning and returns false.
+            // Controls of other types are passed over, and a cell with no rich text control gives
+            // false.
             foreach (Microsoft.Office.Interop.Word.ContentControl item in cell.ContentControls)
             {
                 // Check if this Contentcontrol is a rich text control
@@ -362,9 +363,9 @@ namespace S1000Dconverter
                         // from whatever the user typed into it.
                         string placeHolderText = item.PlaceholderText.Value;  // Grab the dmc from the Placeholder field
                         getRefDM(placeHolderText);  // Call the getRefDM
-                        // Returning true marks the row as having a reference, even if getRefDM
-                        // failed and left refDM null.
-                        return true;
+                        // The row has a reference only if getRefDM built one. When it failed and
+                        // left refDM null, the row is built without a reference.
+                        return refDM != null;
                     }
                     else
                     {

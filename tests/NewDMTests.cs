@@ -379,6 +379,36 @@ namespace Tests
         }
 
         [Fact]
+        public void N13_ARequiredConditionWhoseDmRefCodeIsCutShortIsBuiltWithoutTheReference()
+        {
+            TestHome.Fresh();
+            List<string> said = new List<string>();
+            Procedural((word, pane, doc) =>
+            {
+                string path = doc.FullName;
+                CellText(doc, doc.Tables[1].Cell(2, 1), "Hydraulic system depressurized");
+                Caret(doc, doc.Tables[1].Cell(2, 2).Range.Start);
+                Ui.WhenForm("RefDMForm", f => { Fill(f, null, null, OtherCodes); Ui.Press(f, "ButtonOK"); });
+                DoubleClick(pane, "DM Ref");
+                StepText(doc, 1, "Release the system pressure.");
+                doc.Save();
+                doc.Close();
+                // The author has cut the control's placeholder (its code) short in Word.
+                using (WordprocessingDocument pkg = WordprocessingDocument.Open(path, true))
+                    pkg.MainDocumentPart.GlossaryDocumentPart.GlossaryDocument.Descendants<W.Text>().Single(t => t.Text.StartsWith("DMC-XYZ")).Text = "DMC-XYZ-B-32";
+                pane = Continue(word, path);
+                for (int i = 0; i < 3; i++) Ui.WhenMessageBox(said.Add);
+                Ui.Press(pane, "buttonGo");
+            });
+            Assert.StartsWith("Word Document Validation Successful!", said[0]);
+            Assert.All(said.Skip(1), m => Assert.StartsWith("Could not insert a DM Reference (refDM).", m));
+            XElement group = Built().Descendants("preliminaryRqmts").Single().Element("reqCondGroup");
+            Assert.Equal("Hydraulic system depressurized", (string)group.Element("reqCondNoRef"));
+            Assert.Empty(group.Descendants("dmRef"));
+            AssertPassed();
+        }
+
+        [Fact]
         public void N13_GenerateBuildsTheDescriptiveModuleWithItsReferences()
         {
             TestHome.Fresh();
