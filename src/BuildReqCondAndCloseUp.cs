@@ -153,6 +153,9 @@ namespace S1000Dconverter
                 // row.
                 switch (GlobalVars.schemaName)
                 {
+                    case "S1000D 1.9 SGML":
+                        reqCondStructure.Add(new XElement("reqcond", text));
+                        break;
                     case "S1000D 2.3 XML":
                         if (reqCondsHasDmRef == true)
                         {

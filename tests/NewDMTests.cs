@@ -533,6 +533,32 @@ namespace Tests
             Assert.Equal(new[] { "warning", "caution" }, safety.Elements().Select(e => e.Name.LocalName).ToArray());
         }
 
+        [Fact]
+        public void N13_GenerateUnderAnSgml19ProjectKeepsEveryRequiredCondition()
+        {
+            TestHome.Fresh();
+            Setting("defaultSchema", "S1000D 1.9 SGML");
+            Procedural((word, pane, doc) =>
+            {
+                string path = doc.FullName;
+                CellText(doc, doc.Tables[1].Cell(2, 1), "Hydraulic system depressurized");
+                StepText(doc, 1, "Release the system pressure.");
+                doc.Save();
+                doc.Close();
+                // A second condition row, as Word adds one (Tab in the last cell).
+                using (WordprocessingDocument pkg = WordprocessingDocument.Open(path, true))
+                {
+                    W.TableRow row = pkg.MainDocumentPart.Document.Body.Descendants<W.Table>().First().Elements<W.TableRow>().Last();
+                    W.TableRow copy = (W.TableRow)row.CloneNode(true);
+                    copy.Descendants<W.Text>().First().Text = "Electrical power off";
+                    row.InsertAfterSelf(copy);
+                }
+                Generate(word, Continue(word, path), path);
+            });
+            Assert.Equal(new[] { "Hydraulic system depressurized", "Electrical power off" },
+                Built().Descendants("prelreqs").Single().Element("reqconds").Elements("reqcond").Select(e => (string)e).ToArray());
+        }
+
         // ------------------------------------------------------------------ helpers
 
         /// <summary>Word with a blank document, the add-in started and the settings reread, as the
