@@ -514,6 +514,8 @@ namespace Tests
         {
             XDocument dm23 = BuildProcedural("S1000D 2.3 XML");
             Assert.Equal("seq-0001", (string)dm23.Descendants("supequi").Single().Attribute("id"));
+            Assert.Equal(new[] { "sup-0001", "spa-0001" }, new[] { "supply", "spare" }.Select(n => (string)dm23.Descendants(n).Single().Attribute("id")).ToArray());
+            Assert.Empty(dm23.Descendants("qty").Attributes());
             Assert.Equal("Release the system pressure.", ((string)dm23.Descendants("mainfunc").Single().Element("step1")).Trim());
             Assert.Equal("Hydraulic pump", (string)dm23.Descendants("techname").Single());
 
@@ -776,9 +778,9 @@ namespace Tests
             return at.End;
         }
 
-        /// <summary>A procedural DM with one tool (no unit chosen), one step and, with safety, a
-        /// warning and a caution in its Safety conditions, built under that project schema; checks
-        /// the author is back on the document and the schema check passed.</summary>
+        /// <summary>A procedural DM with one tool, supply and spare (no unit chosen), one step and,
+        /// with safety, a warning and a caution in its Safety conditions, built under that project
+        /// schema; checks the author is back on the document and the schema check passed.</summary>
         static XDocument BuildProcedural(string schema, bool safety = false)
         {
             TestHome.Fresh();
@@ -788,6 +790,8 @@ namespace Tests
             {
                 string path = doc.FullName;
                 ToolRow(doc);
+                CellText(doc, doc.Tables[4].Cell(2, 1), "Grease");
+                CellText(doc, doc.Tables[5].Cell(2, 1), "Seal");
                 StepText(doc, 1, "Release the system pressure.");
                 if (safety)
                 {
