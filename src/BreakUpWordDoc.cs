@@ -114,7 +114,7 @@ namespace S1000Dconverter
                             dm.fullDMC = dm.DMC + "_" + GlobalVars.issue + "-" + GlobalVars.inwork + "_" + GlobalVars.languageCode + "-" + GlobalVars.countryCode;
                             dm.fullDMC = dm.fullDMC.ToUpper();
 
-                            if(GlobalVars.AutoConvertStylesToIgnore)
+                            if(GlobalVars.AutoConvertStylesToIgnore && dm.DMC != null)
                             {   
                                 DocumentProperties.convertAllParasInRangeToIgnore(dmContent);
                             }
@@ -122,7 +122,7 @@ namespace S1000Dconverter
 
 
                             // A null DMC means the DMRL lookup found no entry. The whole run stops
-                            // here, and later containers are left untouched.
+                            // here, and this and later containers are left untouched.
                             if (dm.DMC == null)
                             {
                                 MessageBox.Show("DM not found in DMRL file. Are you sure you chose the correct project file?", dm.DMC);
@@ -450,8 +450,8 @@ namespace S1000Dconverter
                 }
             }
 
-            // If the initial check failed, validateContents is skipped, so failedDMs is not
-            // incremented for this container.
+            // If the initial check failed, validateContents is skipped and the container is
+            // counted as failed.
             if(valCheckOnly && initValidation)
             {
                 GlobalVars.valWindow.writeToWindow("**** " + dm.DMC + " - " + dm.techName + " - " + dm.infoName + " ****");
@@ -468,6 +468,11 @@ namespace S1000Dconverter
                 {
                     S1000Dtag.convertWordToXML(dm, dmContent);
                 }
+            }
+
+            else
+            {
+                failedDMs++;
             }
         }
 

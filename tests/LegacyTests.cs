@@ -285,6 +285,28 @@ namespace Tests
         }
 
         [Fact]
+        public void L8_ValidationFailsOnSupportEquipmentInADescriptiveContainer()
+        {
+            TestHome.Fresh();
+            WriteDmrl();
+            string path = Docx("manual", "About the pump", "Torque wrench, TW-88, 2", "The pump moves fuel.");
+            List<string> said = new List<string>();
+            Ui.Run(() =>
+            {
+                Word.Document doc;
+                LegacyTaskPane pane = Workbench(path, out doc);
+                SetStyle(doc, "About", "S1000D Para0 Title");
+                SetStyle(doc, "The pump", "S1000D ParaText");
+                DoubleClickOn(pane, doc, "Torque wrench, TW-88, 2", "Support Equipment Item");
+                Container(pane, doc, "About", "The pump", "radioButtonDescriptive", 1);
+                Ui.WhenMessageBox(said.Add);
+                Ui.WhenMessageBox(said.Add);
+                Ui.Press(pane, "buttonGo");
+            });
+            Assert.Equal(new[] { "You cannot have Support Equipment listed in Descriptive DMs.", "Validation Failed. See Validation Window for details" }, said);
+        }
+
+        [Fact]
         public void L8_RunValidatesThenTheBuildWritesEachContainerAndItsIcnUnder42And23()
         {
             TestHome.Fresh();
