@@ -18,10 +18,11 @@ namespace S1000Dconverter
             // Gives at most 99 attempts, from 1 to 99, with no pause between them.
             while (attempts < 100)
             {
-                    doc = XDocument.Load(GlobalVars.pathToDMRL);
                     XElement xel;
                     try
                     {
+                        // A missing or locked file throws here and counts as a failed attempt.
+                        doc = XDocument.Load(GlobalVars.pathToDMRL);
                         // First throws when no record matches, so an unknown code also counts as a
                         // failed attempt rather than reaching the null check.
                         xel = doc.Descendants("datamodule")

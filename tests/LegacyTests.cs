@@ -62,9 +62,18 @@ namespace Tests
             string dmrl = WriteDmrl();
             Setting("forceContainerDMC", "no");
             string path = Docx("manual", "Intro", "Disconnect the battery.", "Remove the pump.", "About the pump.", "End");
+            string said = null;
             OnWorkbench(path, (word, pane) =>
             {
-                Word.ContentControl proc = Container(pane, word.Doc, "Disconnect", "Remove", "radioButtonProcedural", 0);
+                // The DMRL gone when the row is first chosen: its message, and the picker stays to choose again.
+                Word.ContentControl proc = Container(pane, word.Doc, "Disconnect", "Remove", "radioButtonProcedural", 0, f =>
+                {
+                    File.Move(dmrl, dmrl + ".away");
+                    Ui.WhenMessageBox(t => said = t);
+                    Ui.Press(f, "buttonSelect");
+                    File.Move(dmrl + ".away", dmrl);
+                });
+                Assert.Equal("Coud not access XML DMRL file to update it. Please try again.", said);
 
                 Assert.Equal("P* Fuel pump * Remove procedure", proc.Title);
                 Assert.Equal(Dmc, proc.Tag);
@@ -444,20 +453,24 @@ namespace Tests
         }
 
         /// <summary>L1: the paragraphs selected, "DM Container" double-clicked, the type ticked and
-        /// that DMRL row chosen in DMRLpicker (shown modeless); returns the new container.</summary>
-        internal static Word.ContentControl Container(LegacyTaskPane pane, Word.Document doc, string first, string last, string type, int row)
+        /// that DMRL row chosen in DMRLpicker (shown modeless), after choose if given; returns the new container.</summary>
+        internal static Word.ContentControl Container(LegacyTaskPane pane, Word.Document doc, string first, string last, string type, int row, Action<Form> choose = null)
         {
             SelectParagraphs(doc, first, last);
             int before = doc.ContentControls.Count;
+            Form picker = null;
             Ui.WhenForm("DMRLpicker", f =>
             {
                 Ui.Find<RadioButton>(f, type).Checked = true;
                 DataGridView grid = Ui.Find<DataGridView>(f, "dataGridViewDMRL");
                 grid.ClearSelection();
                 grid.Rows[row].Selected = true;
-                Ui.Press(f, "buttonSelect");
+                picker = f;
             });
             DoubleClick(pane, "DM Container");
+            Ui.WaitUntil(() => picker != null);
+            if (choose != null) choose(picker);
+            Ui.Press(picker, "buttonSelect");
             Ui.WaitUntil(() => doc.ContentControls.Count > before);
             return doc.ContentControls.Single(c => ((c.Title ?? "").StartsWith("P*") || (c.Title ?? "").StartsWith("D*")) && c.Range.Text.Contains(first));
         }
