@@ -637,6 +637,7 @@ namespace S1000Dconverter
 
                                 
 
+                                        bitmapImage.Dispose();
                                         Clipboard.Clear();
 
 
@@ -791,9 +792,14 @@ namespace S1000Dconverter
                 );
 
             // Figure 1 goes before all the catalogue entries. Each later figure goes after the
-            // previous figure, so all figures come first, in order.
+            // previous figure, so all figures come first, in order. When no table row added an
+            // entry, figure 1 starts the catalogue.
             if (figNo == 1)
             {
+                if (IPD == null)
+                {
+                    IPD = new XElement("illustratedPartsCatalog");
+                }
                 IPD.AddFirst(figureFragment);
             }
             else

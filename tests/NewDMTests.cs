@@ -453,24 +453,7 @@ namespace Tests
         [Fact]
         public void N13_GenerateBuildsTheIpdWithItsFigureAndCatalogEntry()
         {
-            TestHome.Fresh();
-            string path = null;
-            InNewDM("CheckBoxIPD", "Illustrated parts data", (word, pane, doc) =>
-            {
-                path = doc.FullName;
-                Word.Range graphic = Control(doc, "IPD Graphic").Range;
-                doc.Range(graphic.Start, graphic.Start).Text = "PICTURE";
-                int title = Para(doc, "S1000D IPD Figure Title").Range.Start;
-                doc.Range(title, title).Text = "Pump assembly";
-                string[] row = { "1", "", "1", "1", "K0378", "P-100", "x", "", "", "", "Pump assembly", "", "" };
-                for (int c = 0; c < row.Length; c++) if (row[c] != "") CellText(doc, doc.Tables[1].Cell(2, c + 1), row[c]);
-                doc.Save();
-                doc.Close();
-                AddPicture(path, "PICTURE");
-
-                pane = Continue(word, path);
-                Generate(word, pane, path);
-            });
+            string path = GenerateIpd("1", "", "1", "1", "K0378", "P-100", "x", "", "", "", "Pump assembly", "", "");
             Assert.False(File.Exists(path + "_tmp"));
             string output = Path.Combine(TestHome.Solrazo, "Output");
             XDocument dm = Built();
@@ -487,6 +470,15 @@ namespace Tests
             Assert.Equal("P-100", (string)csn.Descendants("partRef").Single().Attribute("partNumberValue"));
             Assert.Equal("Pump assembly", (string)csn.Descendants("descrForPart").Single());
             AssertPassed();
+        }
+
+        [Fact]
+        public void N13_AnIpdWithOnlyItsHeaderRowBuildsItsFigure()
+        {
+            GenerateIpd();
+            XElement ipd = Built().Descendants("illustratedPartsCatalog").Single();
+            Assert.Equal("Pump assembly", (string)ipd.Element("figure").Element("title"));
+            Assert.Empty(ipd.Elements("catalogSeqNumber"));
         }
 
         [Fact]
@@ -803,6 +795,30 @@ namespace Tests
             });
             AssertPassed();
             return Built();
+        }
+
+        /// <summary>An IPD with its picture and figure title and that catalogue row (none: the table
+        /// as made) generated; returns the document's path.</summary>
+        static string GenerateIpd(params string[] row)
+        {
+            TestHome.Fresh();
+            string path = null;
+            InNewDM("CheckBoxIPD", "Illustrated parts data", (word, pane, doc) =>
+            {
+                path = doc.FullName;
+                Word.Range graphic = Control(doc, "IPD Graphic").Range;
+                doc.Range(graphic.Start, graphic.Start).Text = "PICTURE";
+                int title = Para(doc, "S1000D IPD Figure Title").Range.Start;
+                doc.Range(title, title).Text = "Pump assembly";
+                for (int c = 0; c < row.Length; c++) if (row[c] != "") CellText(doc, doc.Tables[1].Cell(2, c + 1), row[c]);
+                doc.Save();
+                doc.Close();
+                AddPicture(path, "PICTURE");
+
+                pane = Continue(word, path);
+                Generate(word, pane, path);
+            });
+            return path;
         }
 
         /// <summary>The saved document opened again and "Continue Saved Document" pressed.</summary>
