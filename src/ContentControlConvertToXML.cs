@@ -409,7 +409,7 @@ namespace S1000Dconverter
                                                 new XElement("supportEquipDescr",
                                                 new XAttribute("id", id),
                                                 new XElement("name", nomen),
-                                                new XElement("identNumber", new XElement("manufacturerCode", " - "),
+                                                new XElement("identNumber", new XElement("manufacturerCode", "-"),
                                                 new XElement("partAndSerialNumber", new XElement("partNumber", pnr))),
                                                 new XElement("reqQuantity", qty)));
                             break;
@@ -605,9 +605,9 @@ namespace S1000Dconverter
                 string currentStyle = ((Style)paragraph.get_Style()).NameLocal;
                 string previousStyle;
                 int counter;
-                // Previous(1) is read without a null check. Paragraph.Previous returns null at the
-                // start of the document, and dereferencing it here would throw.
-                previousStyle = ((Style)paragraph.Previous(1).get_Style()).NameLocal;
+                // Paragraph.Previous returns null at the start of the document, which leaves the
+                // previous style empty.
+                previousStyle = paragraph.Previous(1) == null ? string.Empty : ((Style)paragraph.Previous(1).get_Style()).NameLocal;
                 counter = 2;
                 // Steps backwards over "S1000D Ignore" paragraphs to find the nearest meaningful
                 // previous style. The loop stops once Previous returns null.
@@ -640,12 +640,13 @@ namespace S1000Dconverter
                             {
                                 string newPara = paras[i].Replace("\v", "");
                                 // For 4.2, the first line opens a new warning and later lines are
-                                // appended to that same warning. For 2.3, every line becomes a
-                                // separate warning.
+                                // appended to that same warning. For 1.9 and 2.3, every line
+                                // becomes a separate warning.
                                 if (number == 1)
                                 {
                                     switch (GlobalVars.schemaName)
                                     {
+                                        case "S1000D 1.9 SGML":
                                         case "S1000D 2.3 XML":
                                             safety.Add(new XElement("warning",
                                                                     new XElement("para", newPara)));
@@ -661,6 +662,7 @@ namespace S1000Dconverter
                                 {
                                     switch (GlobalVars.schemaName)
                                     {
+                                        case "S1000D 1.9 SGML":
                                         case "S1000D 2.3 XML":
                                             safety.Add(new XElement("warning",
                                                                     new XElement("para", newPara)));
@@ -716,6 +718,7 @@ namespace S1000Dconverter
                                 {
                                     switch (GlobalVars.schemaName)
                                     {
+                                        case "S1000D 1.9 SGML":
                                         case "S1000D 2.3 XML":
                                             safety.Add(new XElement("caution",
                                                                     new XElement("para", newPara)));
@@ -731,6 +734,7 @@ namespace S1000Dconverter
                                 {
                                     switch (GlobalVars.schemaName)
                                     {
+                                        case "S1000D 1.9 SGML":
                                         case "S1000D 2.3 XML":
                                             safety.Add(new XElement("caution",
                                                                     new XElement("para", newPara)));
@@ -781,6 +785,7 @@ namespace S1000Dconverter
                                 {
                                     switch (GlobalVars.schemaName)
                                     {
+                                        case "S1000D 1.9 SGML":
                                         case "S1000D 2.3 XML":
                                             safety.Add(new XElement("note",
                                                                         new XElement("para", newPara)));
@@ -788,7 +793,7 @@ namespace S1000Dconverter
                                         case "S1000D 4.2 XML":
                                         case "S1000D 5.0 XML":
                                             safety.Element("safetyRqmts").Add(new XElement("note",
-                                                                        new XElement("warningAndCautionPara", newPara)));
+                                                                        new XElement("notePara", newPara)));
                                             break;
                                     }
                                 }
@@ -796,13 +801,14 @@ namespace S1000Dconverter
                                 {
                                     switch (GlobalVars.schemaName)
                                     {
+                                        case "S1000D 1.9 SGML":
                                         case "S1000D 2.3 XML":
                                             safety.Add(new XElement("note",
                                                                     new XElement("para", newPara)));
                                             break;
                                         case "S1000D 4.2 XML":
                                         case "S1000D 5.0 XML":
-                                            safety.Descendants("note").LastOrDefault().Add(new XElement("warningAndCautionPara", newPara));
+                                            safety.Descendants("note").LastOrDefault().Add(new XElement("notePara", newPara));
                                             break;
                                     }
                                 }
@@ -820,8 +826,6 @@ namespace S1000Dconverter
                                     safety.Add(new XElement("note",
                                                                         new XElement("para", paragraph.Range.Text)));
                                     break;
-                                // For notes in 4.2, the single-line form uses notePara, while the
-                                // multi-line form above uses warningAndCautionPara.
                                 case "S1000D 4.2 XML":
                                 case "S1000D 5.0 XML":
                                     safety.Element("safetyRqmts").Add(new XElement("note",
@@ -840,8 +844,11 @@ namespace S1000Dconverter
                         {
                             // The first list paragraph creates the list element with one item.
                             // Later paragraphs add sibling items after the last item under safety.
-                            // RandListItems is not reset at the start of a conversion, so it
-                            // carries over between calls on this instance.
+                            // A paragraph of another style before it starts a new list.
+                            if (previousStyle != currentStyle)
+                            {
+                                RandListItems = 0;
+                            }
                             if (RandListItems == 0)
                             {
                                 string randlistElement = "randlist";
@@ -869,8 +876,11 @@ namespace S1000Dconverter
                         if (safetyItems != 0)
                         {
                             // Same pattern as the random list: the first paragraph creates a
-                            // seqlist, and later ones follow the last item. NumListItems also
-                            // carries over between calls.
+                            // seqlist, and later ones follow the last item.
+                            if (previousStyle != currentStyle)
+                            {
+                                NumListItems = 0;
+                            }
                             if (NumListItems == 0)
                             {
                                 string randlistElement = "seqlist";
@@ -893,15 +903,15 @@ namespace S1000Dconverter
             }
         }
         /// <summary>
-        /// Appends a new list (element1) holding one item (element2) to the last "para" element
-        /// anywhere under safety. If no "para" exists, the null result throws, and the error is
-        /// logged to the validation window.
+        /// Appends a new list (element1) holding one item (element2) to the last "para" (2.3),
+        /// "warningAndCautionPara" or "notePara" (4.2) element anywhere under safety. If none
+        /// exists, the null result throws, and the error is logged to the validation window.
         /// </summary>
         private void AddRandListToSafetyCondition(string element1, string element2, string text)
         {
             try
             {
-                safety.Descendants("para").LastOrDefault().Add(new XElement(element1,
+                safety.Descendants().LastOrDefault(e => e.Name == "para" || e.Name == "warningAndCautionPara" || e.Name == "notePara").Add(new XElement(element1,
                                                                                 new XElement(element2, text)));
             }
             catch (Exception)
@@ -931,7 +941,7 @@ namespace S1000Dconverter
         {
             try
             {
-                safety.Descendants("para").LastOrDefault().Add(new XElement(element1,
+                safety.Descendants().LastOrDefault(e => e.Name == "para" || e.Name == "warningAndCautionPara" || e.Name == "notePara").Add(new XElement(element1,
                                                                                 new XElement(element2, text)));
             }
             catch (Exception)
@@ -1128,18 +1138,24 @@ namespace S1000Dconverter
             }
         }
         /// <summary>
-        /// There is no try here. A non-numeric id makes Int32.Parse throw out to
-        /// convertContentControlsToXML.
+        /// A non-numeric id makes Int32.Parse throw, which is reported by the catch.
         /// </summary>
         private void AddMarkupForAttributeRefID(Range range, string id, string type)
         {
-            id = id.Replace("Ref_", "");
-            int num = Int32.Parse(id);
-            id = num.ToString("0000");
-            // Writes a delimited marker text in place of the control, with the same four-digit
-            // padding. For example, "Ref_7" becomes "XIGNALref_0007_SOLRAZO".
-            string attributeiDmanualRefId = "XIGNALref_" + id + "_SOLRAZO";
-            range.Text = attributeiDmanualRefId;
+            try
+            {
+                id = id.Replace("Ref_", "");
+                int num = Int32.Parse(id);
+                id = num.ToString("0000");
+                // Writes a delimited marker text in place of the control, with the same four-digit
+                // padding. For example, "Ref_7" becomes "XIGNALref_0007_SOLRAZO".
+                string attributeiDmanualRefId = "XIGNALref_" + id + "_SOLRAZO";
+                range.Text = attributeiDmanualRefId;
+            }
+            catch (Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show("Could not insert Paragraph reference marker. \n" + ex.ToString());
+            }
         }
 
         /// <summary>
