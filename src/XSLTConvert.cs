@@ -26,10 +26,12 @@ namespace S1000Dconverter
 
                 System.IO.Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Solrazo", "Output", "_tmp"));
 
-                TextReader t2 = new StreamReader(file);
                 XmlDocument myDoc = new XmlDocument();
                 myDoc.PreserveWhitespace = true;
-                myDoc.Load(t2);
+                using (TextReader t2 = new StreamReader(file))
+                {
+                    myDoc.Load(t2);
+                }
                 // The loaded document is re-saved to temp.xml, which is the file the transform
                 // actually reads. Because PreserveWhitespace is set, the original whitespace is
                 // kept.
@@ -56,9 +58,9 @@ namespace S1000Dconverter
                 // entities are never fetched during the transform.
                 readerSet.DtdProcessing = DtdProcessing.Ignore;
                 readerSet.XmlResolver = null;
-                XmlReader reader = XmlReader.Create(pathToOutputAfterXSLT + "\\temp.xml", readerSet);
                 // The transform output is written to <fullDMC>_tmp.xml. RunFinalOperations then
                 // reads this file and overwrites it in place.
+                using (XmlReader reader = XmlReader.Create(pathToOutputAfterXSLT + "\\temp.xml", readerSet))
                 using (StreamWriter writer = new StreamWriter(Path.Combine(pathToOutputAfterXSLT, dm.fullDMC + "_tmp.xml")))
                 {
                     xslt.Transform(reader, args, writer);
@@ -67,8 +69,6 @@ namespace S1000Dconverter
                 {
                     GlobalVars.valWindow.writeToWindow("Successfully transformed DM");
                 }
-                reader.Close();
-                t2.Close();
 
                 XmlDocument myXML = new XmlDocument();
                 myXML.Load(Path.Combine(pathToOutputAfterXSLT, dm.fullDMC + "_tmp.xml"));

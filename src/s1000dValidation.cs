@@ -52,6 +52,7 @@ namespace S1000Dconverter
                 // Only standard error is read, and an empty result counts as a pass. Standard
                 // output is redirected but never read.
                 returnMessage = process.StandardError.ReadToEnd();
+                process.Dispose();
 
                 if (returnMessage != string.Empty)
                 {
