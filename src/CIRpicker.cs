@@ -282,8 +282,8 @@ namespace S1000Dconverter
                         {
                             w = cell.Value.ToString();
                         }
-                        AddItemWarningCaution(i, w);
                     }
+                    AddItemWarningCaution(i, w);
                 }
             }
             Close();
@@ -344,7 +344,7 @@ namespace S1000Dconverter
             {
                 // The range is taken before styling so the text replaces whatever was selected
                 // when the dialog opened.
-                Microsoft.Office.Interop.Word.Range thisRange = Globals.ThisAddIn.Application.ActiveDocument.ActiveWindow.Selection.Range;
+                Microsoft.Office.Interop.Word.Range thisRange = currentDocument.ActiveWindow.Selection.Range;
                 if (tpe == "Warning")
                 {
                     // The style must exist in the document. If it does not, set_Style throws and
