@@ -596,8 +596,12 @@ namespace S1000Dconverter
             else //Run in CIR mode
             {
                 // Non-legacy modes work on a saved "_tmp" copy, and currentDocument points at that
-                // copy from here on. Both passes and the Cancel restore below rely on this.
-                CreateCopyOfDocumentForProcessing();
+                // copy from here on. Both passes and the Cancel restore below rely on this, so
+                // without the copy nothing runs.
+                if (!CreateCopyOfDocumentForProcessing())
+                {
+                    return;
+                }
                 GlobalVars.AutoConvertBoldAndItalic = true;                  // If CIR processing then force bold/italic processing
 
                 Cursor.Current = Cursors.WaitCursor;
@@ -637,6 +641,8 @@ namespace S1000Dconverter
                     {
                         Cursor.Current = Cursors.WaitCursor;
                         breakDoc.splitNewDMDoc(currentDocument, false);
+                        // The build closed the copy; the pane goes on with the original.
+                        currentDocument = Globals.ThisAddIn.Application.ActiveDocument;
                         Cursor.Current = Cursors.Default;
                     }
 
@@ -652,10 +658,11 @@ namespace S1000Dconverter
                         {
                             DMfileOperations dmfo = new DMfileOperations();
                             dmfo.RestoreOriginalWordDocAndRemoveTmp();
+                            currentDocument = Globals.ThisAddIn.Application.ActiveDocument;
                         }
                         catch
                         {
-                            //Nae bother
+                            MessageBox.Show("Could not restore the original Word doc. Open it again from " + GlobalVars.wordDocfullFileName);
                         }
                     }
 
@@ -663,6 +670,12 @@ namespace S1000Dconverter
             }
             else if (!returnValue)
             {
+                // A non-legacy run goes back to the original document from its "_tmp" copy.
+                if (conversionMode != "legacy")
+                {
+                    new DMfileOperations().RestoreOriginalWordDocAndRemoveTmp();
+                    currentDocument = Globals.ThisAddIn.Application.ActiveDocument;
+                }
                 GlobalVars.valWindow.writeToWindow("*** There were valdation errors. Fix any issues before trying again. ***", "fail");
                 MessageBox.Show("Validation Failed. See Validation Window for details", "Validation", MessageBoxButtons.OK);
             }
@@ -683,9 +696,10 @@ namespace S1000Dconverter
         /// <summary>
         /// Saves the open document, saves it again under its full name plus "_tmp", and opens that
         /// file as the active document. "C:\docs\manual.docx" becomes "C:\docs\manual.docx_tmp".
-        /// The original path is kept in GlobalVars so the original can be restored later.
+        /// The original path is kept in GlobalVars so the original can be restored later. Returns
+        /// false, after a message, when the copy could not be made.
         /// </summary>
-        private void CreateCopyOfDocumentForProcessing()
+        private bool CreateCopyOfDocumentForProcessing()
         {
             //Create a copy ot the file in tmp file
             try
@@ -726,9 +740,11 @@ namespace S1000Dconverter
             }
             catch
             {
-                // Only a message is shown; buttonGo still goes on to split currentDocument.
+                // buttonGo then stops before splitting anything.
                 MessageBox.Show("Could not create copy of Word doc for processing");
+                return false;
             }
+            return true;
         }
         #endregion                   
 

@@ -13,8 +13,8 @@ namespace S1000Dconverter
         
         /// <summary>
         /// Task pane that offers markup actions for the current document and runs validation and
-        /// the build. currentDocument later points at the "_tmp" copy once a non-legacy run has
-        /// started.
+        /// the build. currentDocument points at the "_tmp" copy while a non-legacy run works, and
+        /// at the restored original after it.
         /// </summary>
         ReadWriteSettings defaults;
         Microsoft.Office.Interop.Word.Document currentDocument;
@@ -554,8 +554,11 @@ namespace S1000Dconverter
             else
             {
                 // In the non-legacy path the split runs on the "_tmp" copy, not on the writer's
-                // document.
-                CreateCopyOfDocumentForProcessing();
+                // document; without the copy nothing runs.
+                if (!CreateCopyOfDocumentForProcessing())
+                {
+                    return;
+                }
                 GlobalVars.AutoConvertBoldAndItalic = true;
                 Cursor.Current = Cursors.WaitCursor;
                 didTheDocValidate = work.splitNewDMDoc(currentDocument, true);
@@ -591,13 +594,15 @@ namespace S1000Dconverter
                     {
                         Cursor.Current = Cursors.WaitCursor;
                         work.splitNewDMDoc(currentDocument, false);
+                        // The build closed the copy; the pane goes on with the original.
+                        currentDocument = Globals.ThisAddIn.Application.ActiveDocument;
                         Cursor.Current = Cursors.Default;
                     }
                 }
                 else if (readyToBuildFlag == DialogResult.Cancel)
                 {
                     // On Cancel in non-legacy mode, the original document is restored and the
-                    // temporary copy removed. Any failure there is ignored so that Cancel always
+                    // temporary copy removed. A failure there is reported, and Cancel still
                     // returns.
                     if (GlobalVars.mode != "legacy")
                     {
@@ -605,8 +610,12 @@ namespace S1000Dconverter
                         {
                             DMfileOperations restoreDocFromCopy = new DMfileOperations();
                             restoreDocFromCopy.RestoreOriginalWordDocAndRemoveTmp();
+                            currentDocument = Globals.ThisAddIn.Application.ActiveDocument;
                         }
-                        catch { }
+                        catch
+                        {
+                            MessageBox.Show("Could not restore the original Word doc. Open it again from " + GlobalVars.wordDocfullFileName);
+                        }
                     }
                     return;
                 }
@@ -614,6 +623,12 @@ namespace S1000Dconverter
             else if (didTheDocValidate == false)
             {
                 // On validation errors nothing is built; the details are in the validation window.
+                // A non-legacy run goes back to the original document from its "_tmp" copy.
+                if (conversionMode != "legacy")
+                {
+                    new DMfileOperations().RestoreOriginalWordDocAndRemoveTmp();
+                    currentDocument = Globals.ThisAddIn.Application.ActiveDocument;
+                }
                 GlobalVars.valWindow.writeToWindow("*** There were valdation errors. Fix any issues before trying again. ***", "fail");
                 MessageBox.Show("Validation Failed. See Validation Window for details", "Validation", MessageBoxButtons.OK);
                 return;
@@ -633,10 +648,10 @@ namespace S1000Dconverter
         /// Saves the active document first, so the copy includes unsaved edits. Its full name is
         /// kept in GlobalVars so it can be restored later. The working name is that full name plus
         /// "_tmp", so "Proc.docx" becomes "Proc.docx_tmp". Processing then runs on the document
-        /// opened from that name, which replaces currentDocument. On failure only a message is
-        /// shown.
+        /// opened from that name, which replaces currentDocument. On failure a message is shown
+        /// and false returned.
         /// </summary>
-        private void CreateCopyOfDocumentForProcessing()
+        private bool CreateCopyOfDocumentForProcessing()
         {
             
 
@@ -658,7 +673,9 @@ namespace S1000Dconverter
             catch
             {
                 MessageBox.Show("Could not create copy of Word doc for processing");
+                return false;
             }
+            return true;
             
         }
 

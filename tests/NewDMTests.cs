@@ -436,6 +436,7 @@ namespace Tests
                 Ui.WhenForm("InternalParaRefs", f => { Ui.Find<ListBox>(f, "listBoxRefMarkers").SelectedIndex = 0; Ui.Press(f, "ButtonOK"); });
                 DoubleClick(pane, "Para Ref");
                 Generate(word, pane, path);
+                Assert.Equal(2, MarkerAfterGenerate(word, pane, "S1000D ParaText"));
             });
             Assert.False(File.Exists(path + "_tmp"));
             XDocument dm = Built();
@@ -486,19 +487,40 @@ namespace Tests
         {
             TestHome.Fresh();
             List<string> said = new List<string>();
-            string window = null;
+            string window = null, path = null;
             InNewDM("CheckBoxDescriptive", "Description", (word, pane, doc) =>
             {
+                path = doc.FullName;
                 int at = Para(doc, "S1000D ParaText").Range.Start;
                 doc.Range(at, at).Text = "Remove the pump.";
                 SetStyle(Para(doc, "S1000D ParaText"), "S1000D Step1");
                 Ui.WhenMessageBox(said.Add);
                 Ui.Press(pane, "buttonGo");
                 window = Ui.Find<RichTextBox>(GlobalVars.valWindow, "richTextBoxMessages").Text;
+                Assert.Equal(path, word.App.ActiveDocument.FullName);
+                Assert.Equal(1, MarkerAfterGenerate(word, pane, "S1000D Step1"));
             });
             Assert.Equal("Validation Failed. See Validation Window for details", said.Single());
+            Assert.False(File.Exists(path + "_tmp"));
             Assert.Contains("Cannot have Procedural styles in Descriptive containers...S1000D Step1 Style in a Descriptive DM not allowed!", window);
             Assert.Empty(Directory.GetFiles(Path.Combine(TestHome.Solrazo, "Output"), "*.xml"));
+        }
+
+        [Fact]
+        public void N13_ACopyThatCannotBeMadeStopsBeforeValidation()
+        {
+            TestHome.Fresh();
+            List<string> said = new List<string>();
+            Procedural((word, pane, doc) =>
+            {
+                string path = doc.FullName;
+                doc.Close();
+                word.App.Documents.Open(path, null, true);
+                pane = Continue(word, path);
+                Ui.WhenMessageBox(said.Add);
+                Ui.Press(pane, "buttonGo");
+            });
+            Assert.Equal("Could not create copy of Word doc for processing", said.Single());
         }
 
         [Fact]
@@ -764,6 +786,16 @@ namespace Tests
             Ui.WhenMessageBox(m => Assert.StartsWith("Word Document Validation Successful!", m));
             Ui.Press(pane, "buttonGo");
             Assert.Equal(path, word.App.ActiveDocument.FullName);
+        }
+
+        /// <summary>"Para Ref. Marker" at the paragraph of that style in the document the author is
+        /// back on; the markers it then holds.</summary>
+        static int MarkerAfterGenerate(WordHost word, NewDMTaskPane pane, string style)
+        {
+            Word.Document doc = word.App.ActiveDocument;
+            Caret(doc, Para(doc, style).Range.Start);
+            DoubleClick(pane, "Para Ref. Marker");
+            return doc.ContentControls.Count(c => c.Title == "RefMarker");
         }
 
         /// <summary>The data module built from the test's DMC.</summary>
