@@ -361,6 +361,7 @@ namespace S1000Dconverter
             // 
             // TextBoxInfoCode
             // 
+            this.TextBoxInfoCode.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             // 
             // 
             // 

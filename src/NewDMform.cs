@@ -67,10 +67,14 @@ namespace S1000Dconverter
             
             
 
-            // The file name is the DMC plus both titles exactly as typed, saved under
-            // Documents\Solrazo\Output. The same codes and titles give the same path as an earlier
-            // save.
-            object newPath = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), "Solrazo", "Output", dm.DMC + "_" + dm.techName + "-" + dm.infoName + ".docx");
+            // The file name is the DMC plus both titles as typed, saved under
+            // Documents\Solrazo\Output (made if missing). Characters a file name cannot hold, path
+            // separators among them, become "_". The same codes and titles give the same path as
+            // an earlier save.
+            string outputFolder = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), "Solrazo", "Output");
+            System.IO.Directory.CreateDirectory(outputFolder);
+            string fileName = string.Join("_", (dm.DMC + "_" + dm.techName + "-" + dm.infoName).Replace('\\', '_').Split(System.IO.Path.GetInvalidFileNameChars()));
+            object newPath = System.IO.Path.Combine(outputFolder, fileName + ".docx");
 
             // The CheckedChanged handlers already keep the three boxes exclusive. This is a second
             // check for the two text types only.
@@ -141,11 +145,16 @@ namespace S1000Dconverter
                 if (document != null)
                 {
                     document.Activate();
-                    // Unlike the procedural branch, a SaveAs2 failure here is not caught and
-                    // leaves the click handler before the pane, dtd or header fields are set.
-                    document.SaveAs2(ref newPath, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
-                    Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
-                    Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                    // As in the procedural branch, a failed save only shows a message.
+                    try
+                    {
+                        document.SaveAs2(ref newPath, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                        Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                        Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                    }
+                    catch {
+                        System.Windows.Forms.MessageBox.Show("Could not save file to Output directory. Does this file already exist?");
+                    }
 
 
                     //create new task pane for document
@@ -168,9 +177,15 @@ namespace S1000Dconverter
                 if (document != null)
                 {
                     document.Activate();
-                    document.SaveAs2(ref newPath, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
-                    Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
-                    Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                    try
+                    {
+                        document.SaveAs2(ref newPath, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                        Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                        Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                    }
+                    catch {
+                        System.Windows.Forms.MessageBox.Show("Could not save file to Output directory. Does this file already exist?");
+                    }
 
 
                     //create new task pane for document
@@ -435,6 +450,7 @@ namespace S1000Dconverter
             // form is left untouched.
             DMRLpicker dmrlPicker = new DMRLpicker(true);
             dmrlPicker.ShowDialog();
+            dmrlPicker.Dispose();
 
             if (GlobalVars.refDM != null) {
                 TextBoxMI.Text = GlobalVars.refDM.modelic;

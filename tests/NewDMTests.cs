@@ -73,6 +73,24 @@ namespace Tests
         }
 
         [Fact]
+        public void N1_AFailedSaveIsToldAndTheDocumentStillGetsItsPaneAndCodes()
+        {
+            TestHome.Fresh();
+            Directory.CreateDirectory(Path.Combine(TestHome.Solrazo, "Output", Dmc + "_Hydraulic pump-Description.docx"));
+            string said = null;
+            Ui.Run(() =>
+            {
+                WordHost word = Begin();
+                Ui.WhenMessageBox(m => said = m);
+                NewDM(word, "CheckBoxDescriptive", "Hydraulic pump", "Description");
+                Word.Document doc = word.App.ActiveDocument;
+                Assert.Equal("Description", Control(doc, "InfoName").Range.Text);
+                Assert.Equal(Dmc, doc.StoryRanges.Skip(1).First().Text.TrimEnd('\r'));
+            });
+            Assert.Equal("Could not save file to Output directory. Does this file already exist?", said);
+        }
+
+        [Fact]
         public void N2_PickFromDmrlFillsTheFieldsFromTheChosenRecord()
         {
             TestHome.Fresh();
