@@ -246,6 +246,7 @@ namespace S1000Dconverter
             // 
             // TextBoxInfoCode
             // 
+            this.TextBoxInfoCode.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             // 
             // 
             // 

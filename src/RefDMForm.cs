@@ -48,6 +48,7 @@ namespace S1000Dconverter
             }
             DMRLpicker dmrlpicker = new DMRLpicker(true);
             dmrlpicker.ShowDialog();
+            dmrlpicker.Dispose();
             // The fields are overwritten only when the picker leaves refDM set.
             if (GlobalVars.refDM != null)
             {
