@@ -141,9 +141,8 @@ namespace S1000Dconverter
         }
 
         /// <summary>
-        /// Writes "Yes" into every template with this name and saves after each match. Other
-        /// templates are not cleared here, so if more than one says "Yes", the reader takes the
-        /// first one in file order.
+        /// Writes "Yes" into every template with this name and saves after each match. The other
+        /// templates' isDefault is cleared, so the reader takes this one.
         /// </summary>
         public void setActiveDefaultProject(string projName)
         {
@@ -152,6 +151,8 @@ namespace S1000Dconverter
             {
                 XElement document = XElement.Load(GlobalVars.pathToTemplates);
                 List<XElement> allData = document.Descendants("template").ToList();
+
+                foreach (XElement proj in allData) { proj.Descendants("isDefault").FirstOrDefault().Value = ""; }
 
                 foreach (XElement proj in allData)
                 {
@@ -284,13 +285,15 @@ namespace S1000Dconverter
 
         public void addNewProjectTemplate(string newschemaName, string newProjectName, string modelic, string issno, string month, string day, string year, string inwork, string type, string issueno, string language)
         {
-            if (System.IO.Directory.Exists(GlobalVars.pathToTemplates))
+            if (System.IO.File.Exists(GlobalVars.pathToTemplates))
             {
                 XElement document = XElement.Load(GlobalVars.pathToTemplates);
                 // The new template is added under the projecttemplates child of the root element,
                 // which must already exist or this line throws.
                 document.Element("projecttemplates").Add(new XElement("template",
-                           new XElement("schemaName", newschemaName),
+                           new XElement("isDefault", ""),
+                           new XElement("projectName", newProjectName),
+                           new XElement("defaultSchema", newschemaName),
                             new XElement("modelic", modelic),
                             new XElement("issno", new XAttribute("inwork", inwork), 
                                                   new XAttribute("type", type),
