@@ -207,6 +207,7 @@ namespace S1000Dconverter
                     // Skips the "~$" owner files Word creates beside documents that are open.
                     if (!fileName.StartsWith("~$"))
                     {
+                        Word.Document doc = null;
                         try
                         {
                             object oMissing = System.Reflection.Missing.Value;
@@ -215,7 +216,7 @@ namespace S1000Dconverter
                             // The third argument opens the source read-only. SaveAs2 then turns
                             // this same document into the copy, so the later Save writes only the
                             // copy.
-                            Word.Document doc = Globals.ThisAddIn.Application.Documents.Open(fileLocation, oMissing, true);
+                            doc = Globals.ThisAddIn.Application.Documents.Open(fileLocation, oMissing, true);
 
                             // Path.Combine keeps only the last rooted argument, so the copy lands
                             // in the sub-folder, not in the folder itself.
@@ -239,7 +240,12 @@ namespace S1000Dconverter
                         }
                         catch
                         {
-                            // Any failure skips to the next file and is left out of convCount.
+                            // Any failure closes the document if it was opened, skips to the next
+                            // file and is left out of convCount.
+                            if (doc != null)
+                            {
+                                doc.Close();
+                            }
                             GlobalVars.valWindow.writeToWindow("\r\nFailed to open and convert styles in " + fileNameShort + "\r\n", "fail");
                         }
                     }

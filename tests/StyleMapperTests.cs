@@ -69,6 +69,8 @@ namespace Tests
             MakeDocx(Path.Combine(folder, "b.docx"), "My Body", "Only body.");
             MakeDocx(Path.Combine(folder, "~$a.docx"), "My Body", "Word's owner file: skipped.");
             File.WriteAllText(Path.Combine(folder, "bad.docx"), "not a package");
+            MakeDocx(Path.Combine(folder, "c.docx"), "My Body", "Its copy cannot be saved.");
+            Directory.CreateDirectory(Path.Combine(folder, "Style Mapped Files", "c_StyleMapped.docx"));
             byte[] original = File.ReadAllBytes(Path.Combine(folder, "a.docx"));
             new XDocument(new XElement("styles",
                 new XElement("style", new XElement("old", "My Heading"), new XElement("new", "S1000D Para0 Title")),
@@ -76,7 +78,8 @@ namespace Tests
             string sure = null, done = null, progress = null;
             Ui.Run(() =>
             {
-                StyleMappingPane pane = OpenMapper(WordHost.Start());
+                WordHost word = WordHost.Start();
+                StyleMappingPane pane = OpenMapper(word);
                 TestHome.WhenFileDialog(Path.Combine(folder, "Folder Selection."));
                 Ui.Press(pane, "buttonBrowse");
                 Assert.Equal(folder, Ui.Find<TextBox>(pane, "textBoxFolderPath").Text);
@@ -85,11 +88,12 @@ namespace Tests
                 Ui.WhenMessageBox(t => done = t);
                 Ui.Press(pane, "buttonConvertStyles");
                 progress = Ui.Find<RichTextBox>(GlobalVars.valWindow, "richTextBoxMessages").Text;
+                Assert.Same(word.Doc, word.App.ActiveDocument);
             });
             StringAssert(sure, "Are you sure you want to batch-convert");
             Assert.Equal("2 documents were converted with mapped S1000D Styles.", done);
             StringAssert(progress, "Successfully converted styles in a.docx", "Successfully converted styles in b.docx",
-                "Failed to open and convert styles in bad.docx", "***** Successfully converted styles in 2 Documents *****");
+                "Failed to open and convert styles in bad.docx", "Failed to open and convert styles in c.docx", "***** Successfully converted styles in 2 Documents *****");
 
             string mapped = Path.Combine(folder, "Style Mapped Files");
             Assert.Equal(new[] { "a_StyleMapped.docx", "b_StyleMapped.docx" },
