@@ -43,6 +43,8 @@ namespace S1000Dconverter
                 {
                     //Licence invalid message
                     MessageBox.Show("Cannot find a licence for the 'Solrazo S1000D Word Author' tool. \r\nPlease contact info@vendor.example");
+                    // As below, a refused user's document is left as it was.
+                    return;
                 }
 
 
@@ -98,6 +100,16 @@ namespace S1000Dconverter
         public static global::Microsoft.Office.Tools.CustomTaskPane myLegacyTaskPane;
         private void RunS1000DWorkbench()
         {
+            // ActiveDocument throws when no document is open; then there is nothing to convert.
+            try
+            {
+                currentDocument = Globals.ThisAddIn.Application.ActiveDocument;
+            }
+            catch
+            {
+                MessageBox.Show("Open the Word document to convert first.");
+                return;
+            }
             // Commit the styles to the active Word document from the template
             // The template has the potential to become infected with garbage over time, so better to just add what is needed.
             ApplyS1000DStylesFromTemplate();
