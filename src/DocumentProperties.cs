@@ -128,11 +128,8 @@ namespace S1000Dconverter
                                     return prevParaStyle;
                                 }
                             }
-                            else
-                            {
-                                prevParaStyle = ((Style)(eachPara.Previous(previousParaCounter).get_Style())).NameLocal;
-                                previousParaCounter++;
-                            }
+                            prevParaStyle = ((Style)(eachPara.Previous(previousParaCounter).get_Style())).NameLocal;
+                            previousParaCounter++;
                         }
                         else
                         {
@@ -202,11 +199,8 @@ namespace S1000Dconverter
                         }
 
                     }
-                    else
-                    {
-                        prevParaStyle = ((Style)(eachPara.Previous(previousParaCounter).get_Style())).NameLocal;
-                        previousParaCounter++;
-                    }
+                    prevParaStyle = ((Style)(eachPara.Previous(previousParaCounter).get_Style())).NameLocal;
+                    previousParaCounter++;
                     // If previous paragraph is figure title, then set to figure
                     if (prevParaStyle == "S1000D Figure Title")
                     { 
@@ -297,12 +291,8 @@ namespace S1000Dconverter
                             return nextParaStyle;
                         }
                     }
-                    
-                    else
-                    {
-                        nextParaStyle = ((Style)(eachPara.Next(nextParaCounter).get_Style())).NameLocal;
-                        nextParaCounter++;
-                    }
+                    nextParaStyle = ((Style)(eachPara.Next(nextParaCounter).get_Style())).NameLocal;
+                    nextParaCounter++;
 
                 }
             }
@@ -360,6 +350,7 @@ namespace S1000Dconverter
                         // Account for content controls - only move back if still in the content control
                         if (eachPara.Next(nextParaCounter) == null)
                         {
+                            nextParaStyle = "END OF DM";
                             break;
                         }
 
@@ -382,11 +373,8 @@ namespace S1000Dconverter
                                 }
 
                             }
-                            else
-                            {
-                                nextParaStyle = ((Style)(eachPara.Next(nextParaCounter).get_Style())).NameLocal;
-                                nextParaCounter++;
-                            }
+                            nextParaStyle = ((Style)(eachPara.Next(nextParaCounter).get_Style())).NameLocal;
+                            nextParaCounter++;
                                                         
                         }
                         else
@@ -445,7 +433,8 @@ namespace S1000Dconverter
                         nextParaCounter++;
 
                         // Loop until out of the paragraphs of the current cell/content control. Set DM end if issue.
-                        if (eachPara.Next(nextParaCounter) == null || eachPara.Next(nextParaCounter).Range.Text == "Requirements after job completion")
+                        if (eachPara.Next(nextParaCounter) == null || eachPara.Next(nextParaCounter).Range.Text == "Requirements after job completion\r"
+                            || !isParaInContainer(eachPara.Next(nextParaCounter), container))
                         {
                             nextParaStyle = "END OF DM";
                             break;
@@ -454,9 +443,9 @@ namespace S1000Dconverter
                         nextParaStyle = ((Style)(eachPara.Next(nextParaCounter).get_Style())).NameLocal;
                     }
 
-                    // If the walk ran past the last paragraph, the end marker is returned before
-                    // any Range is read from a missing paragraph.
-                    if (eachPara.Next(nextParaCounter) == null)
+                    // If the walk reached the end of the data module, the end marker is returned
+                    // before any Range is read from a missing paragraph or one outside it.
+                    if (nextParaStyle == "END OF DM")
                     {
                         return nextParaStyle;
                     }
@@ -548,6 +537,7 @@ namespace S1000Dconverter
                             nextParaStyle = "Table";
                             // No need to add to step count as the table might be following a 'Table..' paragraph so when
                             // the paragraph is changed to S1000D command Table, this counter will jump, affecting array positioning
+                            continue;
                         }
 
                         if (eachPara.Next(nextParaCounter).Range.InlineShapes.Count > 0)
@@ -559,6 +549,7 @@ namespace S1000Dconverter
                                 nextParaStyle = "Figure";
                                 // No need to add to step count as the figure might be following a 'Figure..' paragraph so when
                                 // the paragraph is changed to S1000D command Figure, this counter will jump, affecting array positioning
+                                continue;
                             }
                         }
 
