@@ -105,8 +105,8 @@ namespace S1000Dconverter
                 DocumentProperties.convertParasInRangeToIgnoreIfEmpty(range);
             }
 
-            // The loop stops at the first paragraph that fails outside the Safety container. Later
-            // paragraphs in the module are not checked on that run.
+            // The loop stops at the first paragraph that fails, or at a Safety container in a
+            // descriptive module. Later paragraphs in the module are not checked on that run.
             foreach (Paragraph paragraph in range.Paragraphs)
             {
                 // Range.Text includes the closing paragraph mark "\r". The bare "Procedure"
@@ -230,8 +230,8 @@ namespace S1000Dconverter
 
                         if (dtd == "descriptive")
                         {
-                            GlobalVars.valWindow.writeToWindow("Cannot have Safety Conditons section in a Descriptive DM");
-                            containerStatus = false;
+                            GlobalVars.valWindow.writeToWindow("Cannot have Safety Conditons section in a Descriptive DM", "fail");
+                            return false;
                         }
                     }
 
@@ -290,7 +290,7 @@ namespace S1000Dconverter
 
                 foreach (Paragraph para in safetyConditionsSection.Paragraphs)
                 {
-                    if (para.Range.Text != string.Empty && para.Range.Text != "Safety conditions\r")
+                    if (para.Range.Text != "\r" && para.Range.Text != "Safety conditions\r")
                     {
                         SafetyConditionsExist = true;
                     }
@@ -374,7 +374,7 @@ namespace S1000Dconverter
                     // safety conditions belong to procedural modules.
                     if (procElements.Contains(paraStyle) || commonElements.Contains(paraStyle))
                     {
-                        validity = validateContextProceduralA400M(paraStyle, prevPara, nextPara, eachPara);
+                        validity &= validateContextProceduralA400M(paraStyle, prevPara, nextPara, eachPara);
                     }
                 }
             }
