@@ -13,11 +13,10 @@ namespace S1000Dconverter
 {
     /// <summary>
     /// Wraps text in VSTO rich-text content controls that carry a title and a tag. One instance
-    /// keeps a single Random and the list of controls added by the latest call.
+    /// keeps the list of controls added by the latest call.
     /// </summary>
     class ContentControlTagging
     {
-        private Random random = new Random();
         private int count; 
         private List<Tools.RichTextContentControl> richTextControls;
         
@@ -51,14 +50,12 @@ namespace S1000Dconverter
                     break;
             }
 
-            // If the document already has controls, a new one is added only when the loop reaches
-            // a rich-text control, and at most once. If none of them is rich text, nothing is
-            // added. If the document has no controls, the new one is added directly.
-            if (currentDocument.ContentControls.Count > 0)
+            // If the document already has a rich-text control, the new one is added when the loop
+            // reaches it, and at most once. Otherwise the new one is added directly.
+            if (currentDocument.ContentControls.Cast<Word.ContentControl>().Any(c => c.Type == Word.WdContentControlType.wdContentControlRichText))
             {
-                // Next(10000) gives 0 to 9999, so names run from VSTORichTextControl0 to
-                // VSTORichTextControl9999.
-                int rndRntCC = random.Next(10000);
+                // A new GUID for each control, so no two names in the document are the same.
+                string rndRntCC = Guid.NewGuid().ToString("N");
                 try
                 {
                     count = currentDocument.ContentControls.Count;                 
@@ -97,8 +94,8 @@ namespace S1000Dconverter
                             else
                             {
                                 // A failure here is ignored, so the control remains without the
-                                // paragraph breaks. In the branch for documents without controls,
-                                // the same failure shows a warning instead.
+                                // paragraph breaks. In the branch for documents without a rich-text
+                                // control, the same failure shows a warning instead.
                                 try
                                 {
                                     Word.Range rangeTextBlock = currentDocument.ActiveWindow.Selection.Range;
@@ -150,7 +147,7 @@ namespace S1000Dconverter
             else
             {
                 
-                int rndNCC = random.Next(10000);
+                string rndNCC = Guid.NewGuid().ToString("N");
                 
                 try
                 {
@@ -216,12 +213,12 @@ namespace S1000Dconverter
         {
             try
             {
-                // Next(1000) gives 0 to 999. This local hides the Random field.
-                int random = new Random().Next(1000);
+                // A new GUID for each control, so no two names in the document are the same.
+                string random = Guid.NewGuid().ToString("N");
                 Tools.Document vstoDoc = Globals.Factory.GetVstoObject(currentDocument);
                 currentDocument.Range(range.Start, range.End).Select();
 
-                if (currentDocument.ContentControls.Count > 0)
+                if (currentDocument.ContentControls.Cast<Word.ContentControl>().Any(c => c.Type == Word.WdContentControlType.wdContentControlRichText))
                 {  
                     richTextControls = new List<Tools.RichTextContentControl>();
 
@@ -246,9 +243,8 @@ namespace S1000Dconverter
 
                 else
                 {
-                    // This name has no numeric suffix, unlike the names in the other branches.
                     Tools.RichTextContentControl vstoSelRange =
-                               vstoDoc.Controls.AddRichTextContentControl("VSTORichTextControl");
+                               vstoDoc.Controls.AddRichTextContentControl("VSTORichTextControl" + random);
                     vstoSelRange.PlaceholderText = placeHolder;
                     vstoSelRange.Title = title;
                     vstoSelRange.Tag = tag;
