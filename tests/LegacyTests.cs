@@ -316,6 +316,41 @@ namespace Tests
         }
 
         [Fact]
+        public void L8_ValidationWalksOverChartsToTheContainerEndAndFailsMisplacedSafety()
+        {
+            TestHome.Fresh();
+            WriteDmrl();
+            string path = Docx("manual", "Read the manual.", "Do not bend the pipes.", "Wear gloves.", "[chart]", "", "Remove the pump.",
+                "Close the panel.", "", "Requirements after job completion", "Fit the cover.", "About the pump", "Hot surface.", "The pump moves fuel.");
+            string said = null, window = null;
+            Ui.Run(() =>
+            {
+                Word.Document doc;
+                LegacyTaskPane pane = Workbench(path, out doc);
+                string[] styles = { "Read:NOTE", "Do not:CAUTION", "Wear:NOTE", "/:Ignore", "Remove:Step1", "Close:Close Up <closereq>",
+                    "Requirements:Comment", "Fit:Close Up <closereq>", "About:Para0 Title", "Hot:WARNING", "The pump:ParaText" };
+                foreach (string s in styles) SetStyle(doc, s.Split(':')[0], "S1000D " + s.Split(':')[1]);
+                Container(pane, doc, "Read", "Fit", "radioButtonProcedural", 0);
+                Container(pane, doc, "About", "The pump", "radioButtonDescriptive", 1);
+                SelectParagraphs(doc, "Read", "Wear");
+                DoubleClick(pane, "Safety Conditions");
+                SelectParagraphs(doc, "Hot", null);
+                DoubleClick(pane, "Safety Conditions");
+
+                Ui.WhenMessageBox(t => said = t);
+                Ui.Press(pane, "buttonGo");
+                window = Ui.Find<RichTextBox>(GlobalVars.valWindow, "richTextBoxMessages").Text;
+            });
+            // The chart (an inline shape, no figure) among ignored paragraphs is stepped over, both ways.
+            Assert.Equal("Validation Failed. See Validation Window for details", said);
+            // A caution out of order fails the safety conditions, though the last note passes.
+            Assert.Contains("DM Failed Safety Condition check", window);
+            // Close-up steps end the module: before that heading and at the container's end.
+            Assert.DoesNotContain("Close Up requirements", window);
+            Assert.Contains("Descriptive DM Failed Validation", window);
+        }
+
+        [Fact]
         public void L8_RunValidatesThenTheBuildWritesEachContainerAndItsIcnUnder42And23()
         {
             TestHome.Fresh();
@@ -579,7 +614,7 @@ namespace Tests
 
         /// <summary>A .docx in $HOME: one paragraph per entry ("\v" a manual line break), with the
         /// prefixes "H:" (style Legacy Heading), "*" (bullet list), "#" (numbered list), or the
-        /// entry "[picture]" (an inline PNG).</summary>
+        /// entry "[picture]" (an inline PNG) or "[chart]" (an inline chart).</summary>
         internal static string Docx(string name, params string[] paragraphs)
         {
             string path = Path.Combine(TestHome.Home, name + ".docx");
@@ -624,6 +659,11 @@ namespace Tests
             if (text == "[picture]")
             {
                 run.Append(Picture(main));
+            }
+            else if (text == "[chart]")
+            {
+                run.Append(new W.Drawing(new DW.Inline(new DW.Extent { Cx = 76200, Cy = 76200 }, new DW.DocProperties { Id = 2U, Name = "Chart 1" },
+                    new A.Graphic(new A.GraphicData { Uri = "http://schemas.openxmlformats.org/drawingml/2006/chart" }))));
             }
             else
             {
