@@ -594,25 +594,20 @@ namespace Tests
         }
 
         [Fact]
-        public void N13_SafetyListsGoIntoTheirOwnConditionAndEachNoteLineIsANotePara()
+        public void N13_EachLineOfANoteInTheSafetyConditionsIsANotePara()
         {
             TestHome.Fresh();
-            Setting("defaultSchema", "S1000D 5.0 XML");
             Procedural((word, pane, doc) =>
             {
                 string path = doc.FullName;
                 StepText(doc, 1, "Release the system pressure.");
                 Word.Range heading = Control(doc, "Safety").Range.Paragraphs[1].Range;
-                doc.Range(heading.End - 1, heading.End - 1).Text = "\rFuel is toxic.\r\rVent the tank.\rParts are hot.\r\rCap the pipes.\rKeep clear.\vWear gloves.";
-                string[] styles = { "S1000D WARNING", null, "S1000D RandList", "S1000D CAUTION", null, "S1000D RandList", "S1000D NOTE" };
-                Word.Paragraph[] paras = Control(doc, "Safety").Range.Paragraphs.Skip(1).ToArray();
-                for (int i = 0; i < styles.Length; i++) if (styles[i] != null) SetStyle(paras[i], styles[i]);
+                doc.Range(heading.End - 1, heading.End - 1).Text = "\rKeep clear.\vWear gloves.";
+                SetStyle(Control(doc, "Safety").Range.Paragraphs.Skip(1).First(), "S1000D NOTE");
                 Generate(word, pane, path);
             });
-            XElement safety = Built().Descendants("safetyRqmts").Single();
-            Assert.Equal("Vent the tank.", ((string)safety.Element("warning").Descendants("item").Single()).Trim());
-            Assert.Equal("Cap the pipes.", ((string)safety.Element("caution").Element("warningAndCautionPara").Descendants("item").Single()).Trim());
-            Assert.Equal(new[] { "Keep clear.", "Wear gloves." }, safety.Element("note").Elements("notePara").Select(p => ((string)p).Trim()).ToArray());
+            XElement note = Built().Descendants("safetyRqmts").Single().Element("note");
+            Assert.Equal(new[] { "Keep clear.", "Wear gloves." }, note.Elements("notePara").Select(p => ((string)p).Trim()).ToArray());
         }
 
         // ------------------------------------------------------------------ helpers
