@@ -471,10 +471,7 @@ namespace S1000Dconverter
                 // The id is the configured prefix plus the 1-based item number, padded to the
                 // configured width. With a width of 3, the fifth item gets the prefix followed by
                 // "005".
-                int n = supEquiItems + 1;
-                string p2 = GlobalVars.supEquipAttributeName;
-                string d = n.ToString(SEnumberFormat);
-                string p1 = p2 + d;
+                string id = GlobalVars.supEquipAttributeName + (supEquiItems + 1).ToString(SEnumberFormat);
 
                 // The first item is added into the root or group. Later items are inserted after
                 // the last item, which keeps table order.
@@ -485,7 +482,7 @@ namespace S1000Dconverter
                         case "S1000D 2.3 XML":
                             supeqli.Add(
                                    new XElement("supequi",
-                                        new XAttribute("id", p1),
+                                        new XAttribute("id", id),
                                         new XElement("nomen", nomen),    //nomenclature
                                         new XElement("identno",           // CAGE and part number
                                             new XElement("mfc", cage),
@@ -498,7 +495,7 @@ namespace S1000Dconverter
                         case "S1000D 4.2 XML":
                             supeqli.Element("supportEquipDescrGroup").Add(
                                    new XElement("supportEquipDescr",
-                                        new XAttribute("id", p1),
+                                        new XAttribute("id", id),
                                         new XElement("name", nomen),    //nomenclature
                                         new XElement("identNumber",           // CAGE and part number
                                             new XElement("manufacturerCode", cage),
@@ -512,7 +509,7 @@ namespace S1000Dconverter
                         case "S1000D 5.0 XML":
                             supeqli.Element("supportEquipDescrGroup").Add(
                                    new XElement("supportEquipDescr",
-                                        new XAttribute("id", p1),
+                                        new XAttribute("id", id),
                                         new XElement("name", nomen),    //nomenclature
                                         new XElement("identNumber",           // CAGE and part number
                                             new XElement("manufacturerCode", cage),
@@ -543,7 +540,7 @@ namespace S1000Dconverter
                         case "S1000D 2.3 XML":
                             supeqli.Descendants("supequi").LastOrDefault().AddAfterSelf(
                                     new XElement("supequi",
-                                        new XAttribute("id", p1),
+                                        new XAttribute("id", id),
                                         new XElement("nomen", nomen),    //nomenclature
                                         new XElement("identno",           // CAGE and part number
                                             new XElement("mfc", cage),
@@ -556,7 +553,7 @@ namespace S1000Dconverter
                         case "S1000D 4.2 XML":
                             supeqli.Descendants("supportEquipDescr").LastOrDefault().AddAfterSelf(
                                        new XElement("supportEquipDescr",
-                                            new XAttribute("id", p1),
+                                            new XAttribute("id", id),
                                             new XElement("name", nomen),    //nomenclature
                                             new XElement("identNumber",           // CAGE and part number
                                                 new XElement("manufacturerCode", cage),
@@ -570,7 +567,7 @@ namespace S1000Dconverter
                         case "S1000D 5.0 XML":
                             supeqli.Descendants("supportEquipDescr").LastOrDefault().AddAfterSelf(
                                        new XElement("supportEquipDescr",
-                                            new XAttribute("id", p1),
+                                            new XAttribute("id", id),
                                             new XElement("name", nomen),    //nomenclature
                                             new XElement("identNumber",           // CAGE and part number
                                                 new XElement("manufacturerCode", cage),
@@ -722,10 +719,7 @@ namespace S1000Dconverter
             }
             try
             {
-                int n = supplyItems + 1;
-                string p2 = GlobalVars.supplyAttributeName;
-                string d = n.ToString(supplyNumberFormat);
-                string p1 = p2 + d;
+                string id = GlobalVars.supplyAttributeName + (supplyItems + 1).ToString(supplyNumberFormat);
 
                 if (supplyItems == 0)
                 {
@@ -734,7 +728,7 @@ namespace S1000Dconverter
                         case "S1000D 2.3 XML":
                             supplyli.Add(
                                    new XElement("supply",
-                                        new XAttribute("id", p1),
+                                        new XAttribute("id", id),
                                         new XElement("nomen", nomen),    //nomenclature
                                         new XElement("identno",           // CAGE and part number
                                             new XElement("mfc", cage),
@@ -747,7 +741,7 @@ namespace S1000Dconverter
                         case "S1000D 4.2 XML":
                             supplyli.Element("supplyDescrGroup").Add(
                                      new XElement("supplyDescr",
-                                        new XAttribute("id", p1),
+                                        new XAttribute("id", id),
                                         new XElement("name", nomen),    //nomenclature
                                         new XElement("identNumber",           // CAGE and part number
                                             new XElement("manufacturerCode", cage),
@@ -761,7 +755,7 @@ namespace S1000Dconverter
                         case "S1000D 5.0 XML":
                             supplyli.Element("supplyDescrGroup").Add(
                                      new XElement("supplyDescr",
-                                        new XAttribute("id", p1),
+                                        new XAttribute("id", id),
                                         new XElement("name", nomen),    //nomenclature
                                         new XElement("identNumber",           // CAGE and part number
                                             new XElement("manufacturerCode", cage),
@@ -791,7 +785,7 @@ namespace S1000Dconverter
                         case "S1000D 2.3 XML":
                             supplyli.Descendants("supply").LastOrDefault().AddAfterSelf(
                                     new XElement("supply",
-                                        new XAttribute("id", p1),
+                                        new XAttribute("id", id),
                                         new XElement("nomen", nomen),    //nomenclature
                                         new XElement("identno",           // CAGE and part number
                                             new XElement("mfc", cage),
@@ -804,7 +798,7 @@ namespace S1000Dconverter
                         case "S1000D 4.2 XML":
                             supplyli.Descendants("supplyDescr").LastOrDefault().AddAfterSelf(
                                      new XElement("supplyDescr",
-                                        new XAttribute("id", p1),
+                                        new XAttribute("id", id),
                                         new XElement("name", nomen),    //nomenclature
                                         new XElement("identNumber",           // CAGE and part number
                                             new XElement("manufacturerCode", cage),
@@ -818,7 +812,7 @@ namespace S1000Dconverter
                         case "S1000D 5.0 XML":
                             supplyli.Descendants("supplyDescr").LastOrDefault().AddAfterSelf(
                                      new XElement("supplyDescr",
-                                        new XAttribute("id", p1),
+                                        new XAttribute("id", id),
                                         new XElement("name", nomen),    //nomenclature
                                         new XElement("identNumber",           // CAGE and part number
                                             new XElement("manufacturerCode", cage),
@@ -966,10 +960,7 @@ namespace S1000Dconverter
             {
                 // Ids use spareAttributeName and spareNumberFormat. For example, a width of 2
                 // gives the prefix followed by "01" for the first spare.
-                int n = sparesItems + 1;
-                string p2 = GlobalVars.spareAttributeName;
-                string d = n.ToString(spareNumberFormat);
-                string p1 = p2 + d;
+                string id = GlobalVars.spareAttributeName + (sparesItems + 1).ToString(spareNumberFormat);
 
                 if (sparesItems == 0)
                 {
@@ -978,7 +969,7 @@ namespace S1000Dconverter
                         case "S1000D 2.3 XML":
                             sparesli.Add(
                                    new XElement("spare",
-                                        new XAttribute("id", p1),
+                                        new XAttribute("id", id),
                                         new XElement("nomen", nomen),    //nomenclature
                                         new XElement("identno",           // CAGE and part number
                                             new XElement("mfc", cage),
@@ -991,7 +982,7 @@ namespace S1000Dconverter
                         case "S1000D 4.2 XML":
                             sparesli.Element("spareDescrGroup").Add(
                                     new XElement("spareDescr",
-                                        new XAttribute("id", p1),
+                                        new XAttribute("id", id),
                                         new XElement("name", nomen),    //nomenclature
                                         new XElement("identNumber",           // CAGE and part number
                                             new XElement("manufacturerCode", cage),
@@ -1005,7 +996,7 @@ namespace S1000Dconverter
                         case "S1000D 5.0 XML":
                             sparesli.Element("spareDescrGroup").Add(
                                     new XElement("spareDescr",
-                                        new XAttribute("id", p1),
+                                        new XAttribute("id", id),
                                         new XElement("name", nomen),    //nomenclature
                                         new XElement("identNumber",           // CAGE and part number
                                             new XElement("manufacturerCode", cage),
@@ -1032,7 +1023,7 @@ namespace S1000Dconverter
                         case "S1000D 2.3 XML":
                             sparesli.Descendants("spare").LastOrDefault().AddAfterSelf(
                                     new XElement("spare",
-                                        new XAttribute("id", p1),
+                                        new XAttribute("id", id),
                                         new XElement("nomen", nomen),    //nomenclature
                                         new XElement("identno",           // CAGE and part number
                                             new XElement("mfc", cage),
@@ -1045,7 +1036,7 @@ namespace S1000Dconverter
                         case "S1000D 4.2 XML":
                             sparesli.Descendants("spareDescr").LastOrDefault().AddAfterSelf(
                                      new XElement("spareDescr",
-                                        new XAttribute("id", p1),
+                                        new XAttribute("id", id),
                                         new XElement("name", nomen),    //nomenclature
                                         new XElement("identNumber",           // CAGE and part number
                                             new XElement("manufacturerCode", cage),
@@ -1059,7 +1050,7 @@ namespace S1000Dconverter
                         case "S1000D 5.0 XML":
                             sparesli.Descendants("spareDescr").LastOrDefault().AddAfterSelf(
                                      new XElement("spareDescr",
-                                        new XAttribute("id", p1),
+                                        new XAttribute("id", id),
                                         new XElement("name", nomen),    //nomenclature
                                         new XElement("identNumber",           // CAGE and part number
                                             new XElement("manufacturerCode", cage),
