@@ -335,10 +335,7 @@ namespace S1000Dconverter
         {
             // The id is the configured base followed by the zero-padded 1-based index. For
             // example, with format "000" and supEquiItems at 2, the suffix is "003".
-            int supplyNo = supEquiItems + 1;
-            string supequiBase = GlobalVars.supEquipAttributeName;
-            string supplyNumber = supplyNo.ToString(SEnumberFormat);
-            string id = supequiBase + supplyNumber;
+            string id = GlobalVars.supEquipAttributeName + (supEquiItems + 1).ToString(SEnumberFormat);
 
             try
             {
@@ -428,10 +425,7 @@ namespace S1000Dconverter
         {
             // The id is built the same way as for support equipment, using supplyNumberFormat and
             // supplyAttributeName.
-            int supplyNo = supplyItems + 1;
-            string supplyBase = GlobalVars.supplyAttributeName;
-            string supplyNumber = supplyNo.ToString(supplyNumberFormat);
-            string id = supplyBase + supplyNumber;
+            string id = GlobalVars.supplyAttributeName + (supplyItems + 1).ToString(supplyNumberFormat);
             try
             {
                 // The first supply goes into the container or group, and later ones go after the
@@ -513,10 +507,7 @@ namespace S1000Dconverter
         {
             // The id is built the same way as for support equipment, using spareNumberFormat and
             // spareAttributeName.
-            int sparesNo = sparesItems + 1;
-            string sparesBase = GlobalVars.spareAttributeName;
-            string sparesNumber = sparesNo.ToString(spareNumberFormat);
-            string id = sparesBase + sparesNumber;
+            string id = GlobalVars.spareAttributeName + (sparesItems + 1).ToString(spareNumberFormat);
             try
             {
                 // The first spare goes into the container or group, and later ones go after the
