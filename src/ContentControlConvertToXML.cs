@@ -842,15 +842,12 @@ namespace S1000Dconverter
                             }
                             if (RandListItems == 0)
                             {
-                                string randlistElement = "randlist";
-                                string itemElement = "item";
-                                AddRandListToSafetyCondition(randlistElement, itemElement, paragraph.Range.Text);
+                                AddRandListToSafetyCondition("randlist", "item", paragraph.Range.Text);
                                 RandListItems++;
                             }
                             else
                             {
-                                string itemElement = "item";
-                                AddRandListToSafetyCondition(itemElement, paragraph.Range.Text);
+                                AddRandListToSafetyCondition("item", paragraph.Range.Text);
                             }
                         }
                         else
@@ -874,15 +871,12 @@ namespace S1000Dconverter
                             }
                             if (NumListItems == 0)
                             {
-                                string randlistElement = "seqlist";
-                                string itemElement = "item";
-                                AddNuberedListToSafetyCondition(randlistElement, itemElement, paragraph.Range.Text);
+                                AddNuberedListToSafetyCondition("seqlist", "item", paragraph.Range.Text);
                                 NumListItems++;
                             }
                             else
                             {
-                                string itemElement = "item";
-                                AddNuberedListToSafetyCondition(itemElement, paragraph.Range.Text);
+                                AddNuberedListToSafetyCondition("item", paragraph.Range.Text);
                             }
                         }
                         else
@@ -894,16 +888,16 @@ namespace S1000Dconverter
             }
         }
         /// <summary>
-        /// Appends a new list (element1) holding one item (element2) to the last "para" (2.3),
+        /// Appends a new list (listElement) holding one item (itemElement) to the last "para" (2.3),
         /// "warningAndCautionPara" or "notePara" (4.2) element anywhere under safety. If none
         /// exists, the null result throws, and the error is logged to the validation window.
         /// </summary>
-        private void AddRandListToSafetyCondition(string element1, string element2, string text)
+        private void AddRandListToSafetyCondition(string listElement, string itemElement, string text)
         {
             try
             {
-                safety.Descendants().LastOrDefault(e => e.Name == "para" || e.Name == "warningAndCautionPara" || e.Name == "notePara").Add(new XElement(element1,
-                                                                                new XElement(element2, text)));
+                safety.Descendants().LastOrDefault(e => e.Name == "para" || e.Name == "warningAndCautionPara" || e.Name == "notePara").Add(new XElement(listElement,
+                                                                                new XElement(itemElement, text)));
             }
             catch (Exception)
             {
@@ -914,11 +908,11 @@ namespace S1000Dconverter
         /// Places a new item after the last "item" under safety, whichever list that item belongs
         /// to.
         /// </summary>
-        private void AddRandListToSafetyCondition(string element1, string text)
+        private void AddRandListToSafetyCondition(string itemElement, string text)
         {
             try
             {
-                safety.Descendants("item").LastOrDefault().AddAfterSelf(new XElement(element1, text));
+                safety.Descendants("item").LastOrDefault().AddAfterSelf(new XElement(itemElement, text));
             }
             catch (Exception)
             {
@@ -928,12 +922,12 @@ namespace S1000Dconverter
         /// <summary>
         /// Works the same way as the random-list overload, but is called with "seqlist".
         /// </summary>
-        private void AddNuberedListToSafetyCondition(string element1, string element2, string text)
+        private void AddNuberedListToSafetyCondition(string listElement, string itemElement, string text)
         {
             try
             {
-                safety.Descendants().LastOrDefault(e => e.Name == "para" || e.Name == "warningAndCautionPara" || e.Name == "notePara").Add(new XElement(element1,
-                                                                                new XElement(element2, text)));
+                safety.Descendants().LastOrDefault(e => e.Name == "para" || e.Name == "warningAndCautionPara" || e.Name == "notePara").Add(new XElement(listElement,
+                                                                                new XElement(itemElement, text)));
             }
             catch (Exception)
             {
@@ -943,11 +937,11 @@ namespace S1000Dconverter
         /// <summary>
         /// Works the same way as the random-list overload for follow-on numbered items.
         /// </summary>
-        private void AddNuberedListToSafetyCondition(string element1, string text)
+        private void AddNuberedListToSafetyCondition(string itemElement, string text)
         {
             try
             {
-                safety.Descendants("item").LastOrDefault().AddAfterSelf(new XElement(element1, text));
+                safety.Descendants("item").LastOrDefault().AddAfterSelf(new XElement(itemElement, text));
             }
             catch (Exception)
             {
