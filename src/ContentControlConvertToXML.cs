@@ -1134,8 +1134,7 @@ namespace S1000Dconverter
                 id = num.ToString("0000");
                 // Writes a delimited marker text in place of the control, with the same four-digit
                 // padding. For example, "Ref_7" becomes "XIGNALref_0007_SOLRAZO".
-                string attributeiDmanualRefId = "XIGNALref_" + id + "_SOLRAZO";
-                range.Text = attributeiDmanualRefId;
+                range.Text = "XIGNALref_" + id + "_SOLRAZO";
             }
             catch (Exception ex)
             {
