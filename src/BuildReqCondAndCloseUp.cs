@@ -33,10 +33,10 @@ namespace S1000Dconverter
         //==============================================
         // Build Required Conditions structure
         //==============================================
-        public void BuildRequiredConditons(Microsoft.Office.Interop.Word.Table reqCondTableTable)
+        public void BuildRequiredConditons(Microsoft.Office.Interop.Word.Table reqCondTable)
         {
             int r = 0, c = 0;
-            foreach (Microsoft.Office.Interop.Word.Row row in reqCondTableTable.Rows)
+            foreach (Microsoft.Office.Interop.Word.Row row in reqCondTable.Rows)
             {
                 r++;
                 c = 0;
