@@ -410,13 +410,11 @@ namespace S1000Dconverter
                 dmCode.infoCodeVariant = code[10];
                 dmCode.itemLocationCode = code[11];
 
-                XElement tempRefDM = null;
-
                 // 2.3 writes the code as child elements under refdm/avee. All other schema names
                 // get dmRef/dmRefIdent/dmCode, with the same eleven values as attributes.
                 if (GlobalVars.schemaName == "S1000D 2.3 XML")
                 {
-                    tempRefDM = new XElement("refdm",
+                    refDM = new XElement("refdm",
                         new XElement("avee",
                             new XElement("modelic", dmCode.modelic),
                             new XElement("sdc", dmCode.SDC),
@@ -435,7 +433,7 @@ namespace S1000Dconverter
                 {
                     // The attribute names follow the later issues, so system maps to systemCode,
                     // unit to assyCode, and so on.
-                    tempRefDM = new XElement("dmRef",
+                    refDM = new XElement("dmRef",
                         new XElement("dmRefIdent",
                             new XElement("dmCode",
                             new XAttribute("modelIdentCode", dmCode.modelic),
@@ -452,8 +450,6 @@ namespace S1000Dconverter
                             ))
                         );
                 }
-
-                refDM = tempRefDM;
             }
             catch (Exception e)
             {
