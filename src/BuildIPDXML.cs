@@ -47,7 +47,6 @@ namespace S1000Dconverter
   
             IPD = null;
             dm = datamod;
-            IPD = null;
             figureFragment = null;
             IPDitems = 0;
             fNumber = 0;
