@@ -28,9 +28,9 @@ namespace S1000Dconverter
 
                 XmlDocument myDoc = new XmlDocument();
                 myDoc.PreserveWhitespace = true;
-                using (TextReader t2 = new StreamReader(file))
+                using (TextReader fileReader = new StreamReader(file))
                 {
-                    myDoc.Load(t2);
+                    myDoc.Load(fileReader);
                 }
                 // The loaded document is re-saved to temp.xml, which is the file the transform
                 // actually reads. Because PreserveWhitespace is set, the original whitespace is
