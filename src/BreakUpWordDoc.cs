@@ -619,8 +619,8 @@ namespace S1000Dconverter
 
         private void getDMobjectFromXMLfile(string dmc)
         {
-            XMLReadClass xML = new XMLReadClass();
-            dm = xML.GetDataModuleDetails(dmc);
+            XMLReadClass dmrlReader = new XMLReadClass();
+            dm = dmrlReader.GetDataModuleDetails(dmc);
         }
 
         /// <summary>
