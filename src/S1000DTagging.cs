@@ -841,8 +841,8 @@ namespace S1000Dconverter
         private static XElement RefDm(string dmc)
         {
             // "DMC-" followed by the 11 code fields, as ContentControlConvertToXML splits it.
-            string[] f = dmc.Split('-');
-            return new XElement("refdm", new XElement("avee", aveeNames.Select((name, i) => new XElement(name, f[i + 1])).ToList()));
+            string[] fields = dmc.Split('-');
+            return new XElement("refdm", new XElement("avee", aveeNames.Select((name, i) => new XElement(name, fields[i + 1])).ToList()));
         }
 
         /// <summary>
