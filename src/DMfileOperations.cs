@@ -234,8 +234,7 @@ namespace S1000Dconverter
         {
             string xdocStr = xdoc.ToString();
             string newVersion = xdocStr.Replace("http://www.s1000d.org/S1000D_4-2/", "http://www.s1000d.org/S1000D_5-0/");
-            XDocument new50 = XDocument.Parse(newVersion);
-            return new50;
+            return XDocument.Parse(newVersion);
         }
 
         /// <summary>
