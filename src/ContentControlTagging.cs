@@ -73,7 +73,7 @@ namespace S1000Dconverter
 
                             // This overload places the control over the current selection, so the
                             // selection is what gets tagged.
-                            Tools.RichTextContentControl placeHolderControl1 = vstoDoc.Controls.AddRichTextContentControl("VSTORichTextControl" + rndRntCC.ToString());
+                            Tools.RichTextContentControl placeHolderControl1 = vstoDoc.Controls.AddRichTextContentControl("VSTORichTextControl" + rndRntCC);
                             richTextControls.Add(placeHolderControl1);
                             placeHolderControl1.PlaceholderText = placeHolder;
 
@@ -153,7 +153,7 @@ namespace S1000Dconverter
                 {
                     Word.Range selectedRange = currentDocument.ActiveWindow.Selection.Range;
 
-                    Tools.RichTextContentControl placeHolderControl1 = vstoDoc.Controls.AddRichTextContentControl("VSTORichTextControl" + rndNCC.ToString());
+                    Tools.RichTextContentControl placeHolderControl1 = vstoDoc.Controls.AddRichTextContentControl("VSTORichTextControl" + rndNCC);
                     placeHolderControl1.PlaceholderText = placeHolder;
                     placeHolderControl1.Title = title;
                     placeHolderControl1.Tag = tag;
@@ -230,7 +230,7 @@ namespace S1000Dconverter
 
                             Tools.RichTextContentControl placeHolderControl1 =
                                 vstoDoc.Controls.AddRichTextContentControl("VSTORichTextControl" +
-                                random.ToString());
+                                random);
                             richTextControls.Add(placeHolderControl1);
                             placeHolderControl1.PlaceholderText = placeHolder;
                             placeHolderControl1.Title = title;
