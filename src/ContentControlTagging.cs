@@ -243,11 +243,11 @@ namespace S1000Dconverter
 
                 else
                 {
-                    Tools.RichTextContentControl vstoSelRange =
+                    Tools.RichTextContentControl richTextControl =
                                vstoDoc.Controls.AddRichTextContentControl("VSTORichTextControl" + random);
-                    vstoSelRange.PlaceholderText = placeHolder;
-                    vstoSelRange.Title = title;
-                    vstoSelRange.Tag = tag;
+                    richTextControl.PlaceholderText = placeHolder;
+                    richTextControl.Title = title;
+                    richTextControl.Tag = tag;
                 }
             }
 
