@@ -20,14 +20,14 @@ namespace S1000Dconverter
         ContentControlTagging addMeta;
         public void addMetaTextToStartOfDoc(string metaText, string projType,string projName)
         {
-            Microsoft.Office.Interop.Word.Document MyApp = Globals.ThisAddIn.Application.ActiveDocument;
+            Microsoft.Office.Interop.Word.Document MyDoc = Globals.ThisAddIn.Application.ActiveDocument;
 
             object missing = 0;
             object missing2 = 0;
 
             // Start and end are both 0, so this is an empty range at the very start of the
             // document, and setting Text inserts before the existing content.
-            MS_Word.Range MyRange = MyApp.Range(ref missing, ref missing2);
+            MS_Word.Range MyRange = MyDoc.Range(ref missing, ref missing2);
 
             MyRange.Text = projName + " - DO NOT DELETE this tag";
             MyRange.Font.Size = 10;
