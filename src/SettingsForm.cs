@@ -213,7 +213,7 @@ namespace S1000Dconverter
         private DataModule GetBrexRef()
         {
 
-            DataModule BREX_fromForm = new DataModule
+            return new DataModule
             {
 
                 modelic = BrexTextBoxMI.Text,
@@ -228,8 +228,6 @@ namespace S1000Dconverter
                 infoCodeVariant = BrexTextBoxInfoCV.Text,
                 itemLocationCode = BrexTextBoxLoc.Text
             };
-
-            return BREX_fromForm;
         }
 
 
