@@ -144,7 +144,7 @@ namespace S1000Dconverter
                     f.Hidden = true;
                 }
             }
-            ((word.Document)currentDocument).Protect(Microsoft.Office.Interop.Word.WdProtectionType.wdNoProtection, false, "password", false, true);
+            currentDocument.Protect(Microsoft.Office.Interop.Word.WdProtectionType.wdNoProtection, false, "password", false, true);
         }
 
         private void ApplyS1000DStylesFromTemplate()
