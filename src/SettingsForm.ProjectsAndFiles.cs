@@ -22,15 +22,15 @@ namespace S1000Dconverter
         {
             //This method builds the list of projects   
             //Load the XML in the templates file
-            XDocument schemaFile = XDocument.Load(
+            XDocument templatesFile = XDocument.Load(
                 GlobalVars.pathToTemplates);
 
             //Extract the values from the projectName nodes into a list
-            var schemaQuery = from schemaNames in schemaFile.Descendants("projectName")
-                              select schemaNames.Value;
+            var projectNames = from nameElement in templatesFile.Descendants("projectName")
+                               select nameElement.Value;
             // ToList runs the query once, so the combo box gets fixed strings instead of
             // re-reading the file. A templates file with no projectName nodes gives an empty list.
-            comboBoxProject.DataSource = schemaQuery.ToList();
+            comboBoxProject.DataSource = projectNames.ToList();
         }
 
 
