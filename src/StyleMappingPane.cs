@@ -271,7 +271,7 @@ namespace S1000Dconverter
                 {
                     // Exact, case-sensitive match. The first matching pair wins, then the break
                     // moves on to the next paragraph.
-                    if (ParaStyle == (string)addedStyle.Element("old").Value)
+                    if (ParaStyle == addedStyle.Element("old").Value)
                     {
                         // Then we apply it.
                         object newStyle = addedStyle.Element("new").Value;
