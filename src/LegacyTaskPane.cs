@@ -289,8 +289,7 @@ namespace S1000Dconverter
                         {
                             // FigNo must be an integer string. It is padded to four digits without
                             // truncation: "7" gives "0007" and "12345" stays "12345".
-                            int result = int.Parse(GlobalVars.FigNo);
-                            FigNoString = result.ToString("0000");                            
+                            FigNoString = int.Parse(GlobalVars.FigNo).ToString("0000");                            
 
                             if (!string.IsNullOrEmpty(GlobalVars.itemNo))
                             {
@@ -395,17 +394,15 @@ namespace S1000Dconverter
             Word.Range rng;
 
             string strSequenceNumber;
-            Word.Selection cursor = selection;
             object Unit_OBJ = Type.Missing;
             object Count_OBJ = Type.Missing;
             // With both arguments missing, Word's HomeKey moves by line without extending. The
             // selection collapses to the line start, so the marker is inserted there rather than
             // wrapping the selected text.
-            cursor.HomeKey(ref Unit_OBJ, ref Count_OBJ);
+            selection.HomeKey(ref Unit_OBJ, ref Count_OBJ);
             rng = selection.Range;
             
-            int sqnum = GetNextPararefSequencenumber();
-            strSequenceNumber = sqnum.ToString();
+            strSequenceNumber = GetNextPararefSequencenumber().ToString();
 
             // The title "RefMarker" must stay equal to the one GetNextPararefSequencenumber
             // counts, or numbering restarts at 1.
@@ -718,20 +715,18 @@ namespace S1000Dconverter
                 GlobalVars.tempFileName = tmpFileName;
 
                 //Create copy of open word doc
-                Word.Document doc2 = currentDocument;
                 Word.Document doc3;
                 object tmpFile = tmpFileName;
                 object missingType = Type.Missing;
 
                 //Save copy of open file as _tmp file
-                doc2.SaveAs2(ref tmpFile, ref missingType, ref missingType, ref missingType
+                currentDocument.SaveAs2(ref tmpFile, ref missingType, ref missingType, ref missingType
                     , ref missingType, ref missingType, ref missingType, ref missingType, ref missingType, ref missingType, ref missingType
                     , ref missingType, ref missingType, ref missingType, ref missingType, ref missingType);
 
                 //Open the _tmp file as the open file
-                Word.Documents doc4 = Globals.ThisAddIn.Application.Documents;
                 object fName = tmpFileName;
-                doc3 = doc4.Open(ref fName,
+                doc3 = Globals.ThisAddIn.Application.Documents.Open(ref fName,
                     ref missingType, ref missingType, ref missingType, ref missingType, ref missingType,
                     ref missingType, ref missingType, ref missingType, ref missingType, ref missingType,
                     ref missingType, ref missingType, ref missingType, ref missingType, ref missingType);
@@ -894,8 +889,7 @@ namespace S1000Dconverter
         /// </summary>
         private void ChangeStylesInDocument(Word.Document document)
         {
-            var x = XDocument.Load(GlobalVars.pathToStyleMapper);
-            List<XElement> el = x.Descendants("style").ToList();
+            List<XElement> el = XDocument.Load(GlobalVars.pathToStyleMapper).Descendants("style").ToList();
 
             foreach (Word.Paragraph para in document.Paragraphs)
             {
