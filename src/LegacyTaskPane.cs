@@ -715,7 +715,7 @@ namespace S1000Dconverter
                 GlobalVars.tempFileName = tmpFileName;
 
                 //Create copy of open word doc
-                Word.Document doc3;
+                Word.Document tmpDocument;
                 object tmpFile = tmpFileName;
                 object missingType = Type.Missing;
 
@@ -726,12 +726,12 @@ namespace S1000Dconverter
 
                 //Open the _tmp file as the open file
                 object fName = tmpFileName;
-                doc3 = Globals.ThisAddIn.Application.Documents.Open(ref fName,
+                tmpDocument = Globals.ThisAddIn.Application.Documents.Open(ref fName,
                     ref missingType, ref missingType, ref missingType, ref missingType, ref missingType,
                     ref missingType, ref missingType, ref missingType, ref missingType, ref missingType,
                     ref missingType, ref missingType, ref missingType, ref missingType, ref missingType);
-                doc3.Activate();
-                currentDocument = doc3;
+                tmpDocument.Activate();
+                currentDocument = tmpDocument;
             }
             catch
             {
