@@ -277,8 +277,7 @@ namespace S1000Dconverter
                         // digits.
                         if (!string.IsNullOrEmpty(GlobalVars.FigNo))
                         {
-                            int FigNum = Int32.Parse(GlobalVars.FigNo);
-                            figNumber = FigNum.ToString("0000");
+                            figNumber = Int32.Parse(GlobalVars.FigNo).ToString("0000");
 
                             // With an item number the tag reads item, comma, space, attribute
                             // name, figure number, for example "3, " + name + "0007". In legacy
@@ -435,8 +434,7 @@ namespace S1000Dconverter
             Microsoft.Office.Interop.Word.Range thisRange;
             thisRange = thisSel.Range;
 
-            int markerNumber = GetNextPararefSequencenumber();
-            string markerNumberStr = markerNumber.ToString();
+            string markerNumberStr = GetNextPararefSequencenumber().ToString();
 
             // The marker shows "Ref_" plus the number (for example "Ref_4"), has the title
             // "RefMarker" that the counter looks for, and the bare number as its tag.
@@ -664,8 +662,7 @@ namespace S1000Dconverter
                 GlobalVars.wordDocfullFileName = fullFileName;
                 tmpFileName = fullFileName + "_tmp";
                 GlobalVars.tempFileName = tmpFileName;
-                Microsoft.Office.Interop.Word.Document currentDoc = this.currentDocument;
-                currentDoc.SaveAs2(tmpFileName);
+                currentDocument.SaveAs2(tmpFileName);
                 Microsoft.Office.Interop.Word.Document tmpmDoc = Globals.ThisAddIn.Application.Documents.Open(tmpFileName);
                 tmpmDoc.Activate();
                 currentDocument = tmpmDoc;
