@@ -655,10 +655,10 @@ namespace S1000Dconverter
 
             try
             {
-                Microsoft.Office.Interop.Word.Document currentWordApp = Globals.ThisAddIn.Application.ActiveDocument;
-                currentWordApp.Save();
+                Microsoft.Office.Interop.Word.Document activeDocument = Globals.ThisAddIn.Application.ActiveDocument;
+                activeDocument.Save();
                 currentDocument = Globals.ThisAddIn.Application.ActiveDocument;
-                string fullFileName = currentWordApp.FullName;
+                string fullFileName = activeDocument.FullName;
                 GlobalVars.wordDocfullFileName = fullFileName;
                 tmpFileName = fullFileName + "_tmp";
                 GlobalVars.tempFileName = tmpFileName;
