@@ -479,12 +479,11 @@ namespace S1000Dconverter
             
             // Works on the document captured in the constructor, while the forms-design check
             // below uses whatever document is active now.
-            Microsoft.Office.Interop.Word.Document document = currentDocument;
             
             Object start = Type.Missing;
             Object end = Type.Missing;
             // Passing Missing for both ends gives a range over the whole main text.
-            Microsoft.Office.Interop.Word.Range rng = document.Range(ref start, ref end);
+            Microsoft.Office.Interop.Word.Range rng = currentDocument.Range(ref start, ref end);
 
             // Sets dm.dtd and GlobalVars.mode from the document's markers. Without a marker both
             // keep their earlier values.
@@ -532,11 +531,9 @@ namespace S1000Dconverter
 
         public void StartContinueWithCurrentDocument()
         {
-            Microsoft.Office.Interop.Word.Document document = currentDocument;
-
             Object start = Type.Missing;
             Object end = Type.Missing;
-            Microsoft.Office.Interop.Word.Range rng = document.Range(ref start, ref end);
+            Microsoft.Office.Interop.Word.Range rng = currentDocument.Range(ref start, ref end);
 
             GetActiveDocumentDMdetails(rng);
 
