@@ -387,13 +387,13 @@ namespace S1000Dconverter
                     style.Hidden = true;                
                 }
             }
-            object AllowFormatting = false;
+            object NoReset = false;
             object Password = "password";
-            object AllowFormFields = false;
-            object unknown = true;
+            object UseIRM = false;
+            object EnforceStyleLock = true;
 
             //Apply the restriction to the whole document. NOTE: If you use a Password, you have to unprotect using the SAME password
-            currentDocument.Protect(Microsoft.Office.Interop.Word.WdProtectionType.wdNoProtection, ref AllowFormatting, ref Password, ref AllowFormFields, ref unknown);
+            currentDocument.Protect(Microsoft.Office.Interop.Word.WdProtectionType.wdNoProtection, ref NoReset, ref Password, ref UseIRM, ref EnforceStyleLock);
         }
 
         private void ButtonCancel_Click(object sender, EventArgs e)
