@@ -320,9 +320,8 @@ namespace S1000Dconverter
                 {
                     // Wraps the last row in a repeating-section content control and inserts an
                     // item after it, which adds the new row that i++ then targets.
-                    Microsoft.Office.Interop.Word.Range range = currentDocument.Tables[tbd].Rows[i].Range;
-                    object missing = range;
-                    currentDocument.ContentControls.Add(Microsoft.Office.Interop.Word.WdContentControlType.wdContentControlRepeatingSection, ref missing).RepeatingSectionItems[1].InsertItemAfter();
+                    object range = currentDocument.Tables[tbd].Rows[i].Range;
+                    currentDocument.ContentControls.Add(Microsoft.Office.Interop.Word.WdContentControlType.wdContentControlRepeatingSection, ref range).RepeatingSectionItems[1].InsertItemAfter();
                     i++;
                 }
                 // The document's columns are name, manufacturer code, part number. That differs
