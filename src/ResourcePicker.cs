@@ -79,7 +79,7 @@ namespace S1000Dconverter
                 int myVirtualTableRowCounter;  // not the actual table row number
                 int myVirtualTableCellCounter; // same as above but for the cell   
                 string name = string.Empty;  // element name from the table
-                string causeRef = string.Empty;  // part number from the table
+                string partNumber = string.Empty;  // part number from the table
                 string refDes = string.Empty;  // reference designation from the table
 
                 myVirtualTableRowCounter = 0;
@@ -109,8 +109,8 @@ namespace S1000Dconverter
                                     name = name.TrimEnd('\r', '\a');
                                     break;
                                 case 3: // part number
-                                    causeRef = cell.Range.Text;
-                                    causeRef = causeRef.TrimEnd('\r', '\a');
+                                    partNumber = cell.Range.Text;
+                                    partNumber = partNumber.TrimEnd('\r', '\a');
                                     break;
                                 // refDes is not stored; it only decides whether a row counts as
                                 // blank.
@@ -123,7 +123,7 @@ namespace S1000Dconverter
                             }
                         }
                         // if an empty line is read, then do nothing, else add
-                        if (!(name == string.Empty && causeRef == string.Empty && refDes == string.Empty))
+                        if (!(name == string.Empty && partNumber == string.Empty && refDes == string.Empty))
                         {
                             if (tableName == "SE")
                             {
@@ -131,17 +131,17 @@ namespace S1000Dconverter
                                 // item gets 1. With format "000" the ID is the prefix followed by
                                 // "001".
                                 sepEquipNumber++;
-                                AddResourceItemsToDataGrid(name, causeRef, "Tool");
+                                AddResourceItemsToDataGrid(name, partNumber, "Tool");
                             }
                             else if (tableName == "spares")
                             {
                                 sparesNumber++;
-                                AddResourceItemsToDataGrid(name, causeRef,"Spare");
+                                AddResourceItemsToDataGrid(name, partNumber,"Spare");
                             }
                             else if (tableName == "supplies")
                             {
                                 suppliesNumber++;
-                                AddResourceItemsToDataGrid(name, causeRef, "Supply");
+                                AddResourceItemsToDataGrid(name, partNumber, "Supply");
                             }
                         }
                     }
