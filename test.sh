@@ -7,16 +7,23 @@ cd "$(dirname "$0")"
 packages="${NUGET_PACKAGES:-$HOME/.nuget/packages}"
 ${BUILD_LOCK:+flock "$BUILD_LOCK"} dotnet build tests/Tests.csproj -nologo -v q -clp:ErrorsOnly
 home="$(mktemp -d)"
-trap 'rm -rf "$home"' EXIT
+trap 'kill "$xvfb" 2>/dev/null; rm -rf "$home"' EXIT
 export HOME="$home" S1000D_TEST_HOME="$home" XDG_OPEN_LOG="$home/xdg-open.log"
 export PATH="$PWD/stubs:$PATH" MONO_IOMAP=all
+# Xvfb takes a free display itself and writes its number once it accepts clients. Local clients
+# need no cookie (xvfb-run's is bound to the host name, and a changed host name shuts them out).
+Xvfb -displayfd 3 -screen 0 1600x1000x24 -nolisten tcp -ac 3>"$home/display" 2>"$home/xvfb.log" &
+xvfb=$!
+for _ in $(seq 300); do [ -s "$home/display" ] && break; sleep 0.1; done
+[ -s "$home/display" ] || { cat "$home/xvfb.log" >&2; echo "Xvfb did not start" >&2; exit 1; }
+export DISPLAY=":$(cat "$home/display")"
 results=tests/bin/results.xml
 rm -f "$results"
-setsid xvfb-run -a -s "-screen 0 1600x1000x24" mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+setsid mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
   tests/bin/Debug/net48/Tests.dll -noappdomain -parallel none -nocolor -xml "$results" "$@" &
 runner=$!
 # Mono may not exit while a failed test left the UI thread stuck: once the results are written,
-# give the runner 15 s, then stop it (its whole process group, Xvfb included).
+# give the runner 15 s, then stop it (its whole process group).
 while kill -0 "$runner" 2>/dev/null; do
   if [ -s "$results" ]; then
     for _ in $(seq 15); do kill -0 "$runner" 2>/dev/null && sleep 1; done
